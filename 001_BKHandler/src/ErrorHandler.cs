@@ -74,7 +74,7 @@ namespace BKHandler
             ErrorMessage = errorMessage;
         }
 
-        public void ShowErrorMessage(ErrorMessageType mtype)
+        public void ShowErrorMessage(ErrorMessageType mtype = ErrorMessageType.OnlyMessage)
         {
             // When Show_Error_Message is false, nothing is shown, whatever IsError or mtype is.
             if (!Show_Error_Message) return;

@@ -235,7 +235,7 @@ namespace RS232_C
         /// 機器から【受信】を行う
         /// </summary>
         /// <param name="stringData">読込文字列データ</param>
-        public void ReadStringData(out string stringData, ref BKHandler.ErrorHandler errorHandlerIn)
+        public void ReadStringData(ref string stringData, ref BKHandler.ErrorHandler errorHandlerIn)
         {
             if (errorHandlerIn.IsError)
             {
