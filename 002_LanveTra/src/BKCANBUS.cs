@@ -273,7 +273,7 @@ namespace LanveTra
                 Thread.Sleep(5);
             }
 
-            if (reCount >= 5)
+            if (reCount > 5)
                 return "Fail: " + msg;
             else
                 return (Parser((int)canid & 0x3FFFF, data));

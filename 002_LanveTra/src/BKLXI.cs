@@ -13,6 +13,11 @@ namespace LanveTra
         private const  int  MAX_BUF_SIZE  = 255;
         private const  int  RECEIVE_TMO   = 2000;                                                          // Time out for rec, in milliseconds
         private const  int  ZERO          = 0;
+
+        /// <summary>
+        /// Address the discovery call is sent to; broadcast by default.
+        /// </summary>
+        public static IPAddress DiscoveryAddress = IPAddress.Broadcast;
         
         public static IPEndPoint[] GetLXIs()
         {
@@ -89,7 +94,7 @@ namespace LanveTra
         {
             try
             {
-                IPEndPoint ipEPRpcSrv = new IPEndPoint(IPAddress.Broadcast, RPC_SRV_PORT);
+                IPEndPoint ipEPRpcSrv = new IPEndPoint(DiscoveryAddress, RPC_SRV_PORT);
                 // Binds a fixed local port, so a second concurrent discovery in this process or
                 // machine fails to open the socket and returns null.
                 UdpClient clnt = new UdpClient(RPC_CLNT_PORT);

@@ -40,7 +40,7 @@ namespace LanveTra
             }
             else
             {
-                s.Replace(",", ".");
+                s = s.Replace(",", ".");
             }
             return s;
         }
