@@ -43,7 +43,7 @@ namespace Module_9833
             if (errorHandler.IsError)
             {
                 //显示错误信息
-                errorHandler.ShowErrorMessage(ErrorMessageType.READ);
+                errorHandler.ShowErrorMessage(ErrorMessageType.OnlyMessage);
                 return;
             }
             textBox_Voltage1.Text = vol.ToString("0.0");
@@ -59,7 +59,7 @@ namespace Module_9833
             ErrorHandler errorHandler = new ErrorHandler();
             Module9833_1.Set_AC_Voltege((double)nume_Voltage.Value,ref errorHandler);
             //显示错误信息
-            errorHandler.ShowErrorMessage(ErrorMessageType.READ);
+            errorHandler.ShowErrorMessage(ErrorMessageType.OnlyMessage);
         }
 
         private void button_Set_Frequency_Click(object sender, EventArgs e)
@@ -68,7 +68,7 @@ namespace Module_9833
             // Writes the phase from nume_Phase, which the control keeps within 0 to 360.
             Module9833_1.Set_Phase((double)nume_Phase.Value, ref errorHandler);
             //显示错误信息
-            errorHandler.ShowErrorMessage(ErrorMessageType.READ);
+            errorHandler.ShowErrorMessage(ErrorMessageType.OnlyMessage);
         }
 
         private void button_SetVolRange_Click(object sender, EventArgs e)
@@ -78,7 +78,7 @@ namespace Module_9833
             // match the enum order.
             Module9833_1.Set_Vol_Range((Voltage_Range)comboBox_VolRange.SelectedIndex,ref errorHandler);
             //显示错误信息
-            errorHandler.ShowErrorMessage(ErrorMessageType.READ);
+            errorHandler.ShowErrorMessage(ErrorMessageType.OnlyMessage);
         }
     }
 }
