@@ -5,6 +5,9 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 export DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
 dotnet build -c Debug || exit 1
+# Mono needs the modem-control shim to open the pty serial ports (stubs/serial/ptyline.c).
+gcc -shared -fPIC -O2 -o stubs/serial/ptyline.so stubs/serial/ptyline.c -ldl || exit 1
+export LD_PRELOAD="$PWD/stubs/serial/ptyline.so"
 RUN=""
 if [ -z "$DISPLAY" ]; then RUN="xvfb-run -a"; fi
 $RUN dotnet test --no-build 2>&1 | tee /tmp/acpower-test.log
