@@ -104,7 +104,7 @@ namespace N_Phase_AC_Power_9833
                     System.Threading.Thread.Sleep(100);
 
                     String Get_Phase_Ctrl_str = "";
-                    item_Module9833.Get_PhaseCtrl(ref Get_Phase_Ctrl_str, ref errorHandler);
+                    item_Module9833.Get_PhaseCtrl(out Get_Phase_Ctrl_str, ref errorHandler);
                     //Phase Ctrl
                     if (Get_Phase_Ctrl_str.Contains("Master"))
                     {
@@ -155,7 +155,7 @@ namespace N_Phase_AC_Power_9833
                     bool isError = false;
 
                     //Master                 
-                    List_Master_Module9833[0].Get_Error_Status(ref isError, ref errorHandler);
+                    List_Master_Module9833[0].Get_Error_Status(out isError, ref errorHandler);
                     System.Threading.Thread.Sleep(50);
                     // Clearing errors uses a separate handler, so a failed clear never aborts
                     // setup; only the status read above reports into the caller's handler.
@@ -167,40 +167,40 @@ namespace N_Phase_AC_Power_9833
                     System.Threading.Thread.Sleep(50);
 
                     //Get amplitude
-                    List_Master_Module9833[0].Get_AC_Voltege(ref amplitude, ref errorHandler);
+                    List_Master_Module9833[0].Get_AC_Voltege(out amplitude, ref errorHandler);
                     System.Threading.Thread.Sleep(50);
                     //Set phase to 0 degree
                     List_Master_Module9833[0].Set_Phase(0, ref errorHandler);
                     System.Threading.Thread.Sleep(50);
                     //Get voltage range
-                    List_Master_Module9833[0].Get_Vol_Range(ref output_Range, ref errorHandler);
+                    List_Master_Module9833[0].Get_Vol_Range(out output_Range, ref errorHandler);
                     System.Threading.Thread.Sleep(50);
                     //Get frequency
-                    List_Master_Module9833[0].Get_Frequency(ref frequency, ref errorHandler);
+                    List_Master_Module9833[0].Get_Frequency(out frequency, ref errorHandler);
                     System.Threading.Thread.Sleep(50);
                     //Set coupling type to AC
                     List_Master_Module9833[0].Set_Couple_Type(Module_9833.Couple_Type.AC, ref errorHandler);
                     System.Threading.Thread.Sleep(50);
                     //Set voltage Wave selection to SINE
-                    List_Master_Module9833[0].Set_Shape_A_Or_B(Module_9833.Shape_Choise.SINE, ref errorHandler);
+                    List_Master_Module9833[0].Set_Shape_A_Or_B(Module_9833.Shape_Choise.A, ref errorHandler);
                     System.Threading.Thread.Sleep(50);
                     //Set sine or Squ
-                    List_Master_Module9833[0].Set_Shape_A_Type(Module_9833.Shape_Type.Sine, ref errorHandler);
+                    List_Master_Module9833[0].Set_Shape_A_Type(Module_9833.Shape_Type.SINE, ref errorHandler);
                     System.Threading.Thread.Sleep(50);
                     //Set Power-On status
-                    List_Master_Module9833[0].Set_Power_On_Status(Module_9833.Power_On_Status.Disable_Output, ref errorHandler);
+                    List_Master_Module9833[0].Set_Power_On_Status(Module_9833.Power_On_Status.OFF, ref errorHandler);
                     System.Threading.Thread.Sleep(50);
                     //Set Output timer enable or disable
-                    List_Master_Module9833[0].Set_Output_Timmer_Setting(Module_9833.Off_On.Off, ref errorHandler);
+                    List_Master_Module9833[0].Set_Output_Timmer_Setting(Module_9833.Off_On.OFF, ref errorHandler);
                     System.Threading.Thread.Sleep(50);
                     //Set the external phase reference
-                    List_Master_Module9833[0].Set_EXTernal_Ref(Module_9833.EXTernal_Ref.Disable, ref errorHandler);
+                    List_Master_Module9833[0].Set_EXTernal_Ref(Module_9833.EXTernal_Ref.OFF, ref errorHandler);
                     System.Threading.Thread.Sleep(50);
                     //Set the Remote Inhibit function
-                    List_Master_Module9833[0].Set_Remote_Inhibit(Module_9833.Off_On.Off, ref errorHandler);
+                    List_Master_Module9833[0].Set_Remote_Inhibit(Module_9833.Off_On.OFF, ref errorHandler);
                     System.Threading.Thread.Sleep(50);
                     //Set the transient state enable or not
-                    List_Master_Module9833[0].Set_Transient(Module_9833.Off_On.Off, ref errorHandler);
+                    List_Master_Module9833[0].Set_Transient(Module_9833.Off_On.OFF, ref errorHandler);
                     System.Threading.Thread.Sleep(50);
 
                     // The setup calls above do not stop after the first error; a failure is
@@ -237,7 +237,7 @@ namespace N_Phase_AC_Power_9833
                     for (int index = 0; index < List_Slave_Module9833.Count; index++)
                     {
                         //Slave  
-                        List_Slave_Module9833[index].Get_Error_Status(ref isError, ref errorHandler);
+                        List_Slave_Module9833[index].Get_Error_Status(out isError, ref errorHandler);
                         errorHandler_temp = new BKHandler.ErrorHandler();
                         System.Threading.Thread.Sleep(50);
                         List_Slave_Module9833[index].Clear_Error(ref errorHandler_temp);
@@ -252,17 +252,17 @@ namespace N_Phase_AC_Power_9833
                         System.Threading.Thread.Sleep(50);
                         //Get amplitude
                         double sou_amplitude = 0;
-                        List_Slave_Module9833[index].Get_AC_Voltege(ref sou_amplitude, ref errorHandler);
+                        List_Slave_Module9833[index].Get_AC_Voltege(out sou_amplitude, ref errorHandler);
                         System.Threading.Thread.Sleep(50);
                         //Get phase
                         double sou_phase = 0;
                         // Each slave's own phase and amplitude are read and shown, not changed, so
                         // the phase offsets set on the units are kept.
-                        List_Slave_Module9833[index].Get_Phase(ref sou_phase, ref errorHandler);
+                        List_Slave_Module9833[index].Get_Phase(out sou_phase, ref errorHandler);
                         System.Threading.Thread.Sleep(50);
                         //Get voltage range
                         Module_9833.Voltage_Range sou_output_Range = default(Module_9833.Voltage_Range);
-                        List_Slave_Module9833[index].Get_Vol_Range(ref sou_output_Range, ref errorHandler);
+                        List_Slave_Module9833[index].Get_Vol_Range(out sou_output_Range, ref errorHandler);
                         System.Threading.Thread.Sleep(50);
                         //Set frequency = Master Frequency
                         List_Slave_Module9833[index].Set_Frequency(frequency, ref errorHandler);
@@ -271,27 +271,27 @@ namespace N_Phase_AC_Power_9833
                         List_Slave_Module9833[index].Set_Couple_Type(Module_9833.Couple_Type.AC, ref errorHandler);
                         System.Threading.Thread.Sleep(50);
                         //Set voltage Wave selection to SINE
-                        List_Slave_Module9833[index].Set_Shape_A_Or_B(Module_9833.Shape_Choise.SINE, ref errorHandler);
+                        List_Slave_Module9833[index].Set_Shape_A_Or_B(Module_9833.Shape_Choise.A, ref errorHandler);
                         System.Threading.Thread.Sleep(50);
                         //Set sine or Squ
 
-                        List_Slave_Module9833[index].Set_Shape_A_Type(Module_9833.Shape_Type.Sine, ref errorHandler);
+                        List_Slave_Module9833[index].Set_Shape_A_Type(Module_9833.Shape_Type.SINE, ref errorHandler);
                         System.Threading.Thread.Sleep(50);
 
                         //Set Power-On status
-                        List_Slave_Module9833[index].Set_Power_On_Status(Module_9833.Power_On_Status.Disable_Output, ref errorHandler);
+                        List_Slave_Module9833[index].Set_Power_On_Status(Module_9833.Power_On_Status.OFF, ref errorHandler);
                         System.Threading.Thread.Sleep(50);
                         //Set Output timer enable or disable
-                        List_Slave_Module9833[index].Set_Output_Timmer_Setting(Module_9833.Off_On.Off, ref errorHandler);
+                        List_Slave_Module9833[index].Set_Output_Timmer_Setting(Module_9833.Off_On.OFF, ref errorHandler);
                         System.Threading.Thread.Sleep(50);
                         //Set the external phase reference
-                        List_Slave_Module9833[index].Set_EXTernal_Ref(Module_9833.EXTernal_Ref.Disable, ref errorHandler);
+                        List_Slave_Module9833[index].Set_EXTernal_Ref(Module_9833.EXTernal_Ref.OFF, ref errorHandler);
                         System.Threading.Thread.Sleep(50);
                         //Set the Remote Inhibit function
-                        List_Slave_Module9833[index].Set_Remote_Inhibit(Module_9833.Off_On.Off, ref errorHandler);
+                        List_Slave_Module9833[index].Set_Remote_Inhibit(Module_9833.Off_On.OFF, ref errorHandler);
                         System.Threading.Thread.Sleep(50);
                         //Set the transient state enable or not
-                        List_Slave_Module9833[index].Set_Transient(Module_9833.Off_On.Off, ref errorHandler);
+                        List_Slave_Module9833[index].Set_Transient(Module_9833.Off_On.OFF, ref errorHandler);
                         System.Threading.Thread.Sleep(50);
 
 

@@ -1090,10 +1090,10 @@ namespace N_Phase_AC_Power_9833
                     Reading_BackgroundWorker = true;
                     #region Master
                     Module9833 master_Module = NPhaseACPower9833_1.List_Master_Module9833[0];
-                    master_Module.Get_Measure_AC_Voltage(ref volt_Master, ref Errorhandler_Timer);
-                    master_Module.Get_Measure_AC_Current(ref curr_Master, ref Errorhandler_Timer);
-                    master_Module.Get_Measure_S_Power(ref pS_Master, ref Errorhandler_Timer);
-                    master_Module.Get_Measure_Power(ref pow_Master, ref Errorhandler_Timer);  
+                    master_Module.Get_Measure_AC_Voltage(out volt_Master, ref Errorhandler_Timer);
+                    master_Module.Get_Measure_AC_Current(out curr_Master, ref Errorhandler_Timer);
+                    master_Module.Get_Measure_S_Power(out pS_Master, ref Errorhandler_Timer);
+                    master_Module.Get_Measure_Power(out pow_Master, ref Errorhandler_Timer);  
                     if (Errorhandler_Timer.IsError)
                     {
                         Errorhandler_Timer.ErrorMessage = master_Module.Com_Name + ". " + Errorhandler_Timer.ErrorMessage;
@@ -1106,10 +1106,10 @@ namespace N_Phase_AC_Power_9833
                     int index = 0;
                     foreach (Module9833 Module9833 in NPhaseACPower9833_1.List_Slave_Module9833)
                     {
-                        Module9833.Get_Measure_AC_Voltage(ref volt_Slave, ref Errorhandler_Timer);
-                        Module9833.Get_Measure_AC_Current(ref curr_Slave, ref Errorhandler_Timer);
-                        Module9833.Get_Measure_S_Power(ref pS_Slave, ref Errorhandler_Timer);
-                        Module9833.Get_Measure_Power(ref pow_Slave, ref Errorhandler_Timer);
+                        Module9833.Get_Measure_AC_Voltage(out volt_Slave, ref Errorhandler_Timer);
+                        Module9833.Get_Measure_AC_Current(out curr_Slave, ref Errorhandler_Timer);
+                        Module9833.Get_Measure_S_Power(out pS_Slave, ref Errorhandler_Timer);
+                        Module9833.Get_Measure_Power(out pow_Slave, ref Errorhandler_Timer);
                         if (!Errorhandler_Timer.IsError)
                         {
                             try
@@ -1172,12 +1172,12 @@ namespace N_Phase_AC_Power_9833
                     if ((DateTime.Now - DateTime_3S).TotalSeconds > 3)
                     {
                         #region Check Master and Slave Errors and Output Status
-                        NPhaseACPower9833_1.List_Master_Module9833[0].Get_Error_Status(ref Error_Exist, ref Errorhandler_Timer);
-                        NPhaseACPower9833_1.List_Master_Module9833[0].Get_PhCError_Status(ref Error_Exist, ref Errorhandler_Timer);
+                        NPhaseACPower9833_1.List_Master_Module9833[0].Get_Error_Status(out Error_Exist, ref Errorhandler_Timer);
+                        NPhaseACPower9833_1.List_Master_Module9833[0].Get_PhCError_Status(out Error_Exist, ref Errorhandler_Timer);
                         foreach (Module9833 Module9833 in NPhaseACPower9833_1.List_Slave_Module9833)
                         {
-                            Module9833.Get_Error_Status(ref Error_Exist, ref Errorhandler_Timer);
-                            Module9833.Get_PhCError_Status(ref Error_Exist, ref Errorhandler_Timer);
+                            Module9833.Get_Error_Status(out Error_Exist, ref Errorhandler_Timer);
+                            Module9833.Get_PhCError_Status(out Error_Exist, ref Errorhandler_Timer);
                         }
                         if (Errorhandler_Timer.IsError)
                         {                            
@@ -1188,14 +1188,14 @@ namespace N_Phase_AC_Power_9833
 
                         if (Is_Output_On)
                         {                            
-                            NPhaseACPower9833_1.List_Master_Module9833[0].Get_Output_Status(ref Power, ref Errorhandler_Timer);
+                            NPhaseACPower9833_1.List_Master_Module9833[0].Get_Output_Status(out Power, ref Errorhandler_Timer);
                             if (Errorhandler_Timer.IsError)
                             {
                                 Cant_Reading_Flag = true;
                                 Reading_BackgroundWorker = false;
                                 return;
                             } 
-                            if (Power == Off_On.Off && Is_Output_On == true)
+                            if (Power == Off_On.OFF && Is_Output_On == true)
                             {
                                 Errorhandler_Timer.SetErrorData(true, 0, NPhaseACPower9833_1.List_Master_Module9833[0].Com_Name + " output abnormal, please check the hardware.(Master)");
                                 return;
@@ -1203,14 +1203,14 @@ namespace N_Phase_AC_Power_9833
 
                             foreach (Module9833 Module9833 in NPhaseACPower9833_1.List_Slave_Module9833)
                             {
-                                Module9833.Get_Output_Status(ref Power_Slave, ref Errorhandler_Timer);
+                                Module9833.Get_Output_Status(out Power_Slave, ref Errorhandler_Timer);
                                 if (Errorhandler_Timer.IsError)
                                 {
                                     Cant_Reading_Flag = true;
                                     Reading_BackgroundWorker = false;
                                     return;
                                 }
-                                if (Power_Slave == Off_On.Off && Is_Output_On == true)
+                                if (Power_Slave == Off_On.OFF && Is_Output_On == true)
                                 {
                                     Errorhandler_Timer.SetErrorData(true, 0, Module9833.Com_Name + " output abnormal, please check the hardware.(Slave)");
                                     return;
@@ -1220,15 +1220,15 @@ namespace N_Phase_AC_Power_9833
                         }
                         if (Is_Output_Off == true)
                         {
-                            NPhaseACPower9833_1.List_Master_Module9833[0].Get_Output_Status(ref Power_When_Off, ref Errorhandler_Timer);
-                            if (Power_When_Off == Off_On.On)
+                            NPhaseACPower9833_1.List_Master_Module9833[0].Get_Output_Status(out Power_When_Off, ref Errorhandler_Timer);
+                            if (Power_When_Off == Off_On.ON)
                             {
                                 NPhaseACPower9833_1.List_Master_Module9833[0].Output_Off(ref Errorhandler_Timer);
                             }
                             foreach (Module9833 Module9833 in NPhaseACPower9833_1.List_Slave_Module9833)
                             {
-                                Module9833.Get_Output_Status(ref Power_Slave_When_Off, ref Errorhandler_Timer);
-                                if (Power_Slave_When_Off == Off_On.On)
+                                Module9833.Get_Output_Status(out Power_Slave_When_Off, ref Errorhandler_Timer);
+                                if (Power_Slave_When_Off == Off_On.ON)
                                 {
                                     Module9833.Output_Off(ref Errorhandler_Timer);
                                 }
@@ -1342,7 +1342,7 @@ namespace N_Phase_AC_Power_9833
             ErrorHandler errorHandler = new ErrorHandler();
             NPhaseACPower9833_1.Disconnect(ref errorHandler);
             Errorhandler_Timer.ErrorMessage = "Communication exception!\r\n" + Errorhandler_Timer.ErrorMessage + "\r\n" + e.Error;
-            Errorhandler_Timer.ShowErrorMessage(ErrorMessageType.NONE);
+            Errorhandler_Timer.ShowErrorMessage(ErrorMessageType.OnlyMessage);
             for (int i = 0; i < dataGridView_Output.RowCount; i++)
                 dataGridView_Output.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.White;
             dataGridView_Parameters.Rows.Clear();
@@ -1770,25 +1770,25 @@ namespace N_Phase_AC_Power_9833
             Cant_Reading_Flag = true;
             while (Reading_BackgroundWorker) { }
             Get_All_Focus_Row_Index(out List<int> focusRows);
-            Voltage_Range volIndex_Master = Voltage_Range.VR300V;
-            Voltage_Range volIndex_Slave = Voltage_Range.VR300V;
+            Voltage_Range volIndex_Master = Voltage_Range.HIGH;
+            Voltage_Range volIndex_Slave = Voltage_Range.HIGH;
             Module9833 module;
             foreach (int row in focusRows)
             {
                 if (row == 0)
                 {
                     module = NPhaseACPower9833_1.List_Master_Module9833[0];
-                    module.Get_Vol_Range(ref volIndex_Master, ref errorhandler);
+                    module.Get_Vol_Range(out volIndex_Master, ref errorhandler);
                     if (errorhandler.IsError)
                     {
                         continue;
                     }
-                    else if (volIndex_Master == Voltage_Range.VR300V)
+                    else if (volIndex_Master == Voltage_Range.HIGH)
                     {
                         if (nume_Voltage.Value < 0 || nume_Voltage.Value > 300)                       
                             errorhandler.SetErrorData(true, 0, "Write failure.\r\n" + module.Com_Name + " voltage out of range.");                            
                     }
-                    else if (volIndex_Master == Voltage_Range.VR150V)
+                    else if (volIndex_Master == Voltage_Range.LOW)
                     {
                         if (nume_Voltage.Value < 0 || nume_Voltage.Value > 150)                       
                             errorhandler.SetErrorData(true, 0, "Write failure.\r\n" + module.Com_Name + " voltage setting is out of range.");
@@ -1797,17 +1797,17 @@ namespace N_Phase_AC_Power_9833
                 else if (row >= 1 && (row - 1) < NPhaseACPower9833_1.List_Slave_Module9833.Count)
                 {
                     module = NPhaseACPower9833_1.List_Slave_Module9833[row - 1];
-                    module.Get_Vol_Range(ref volIndex_Slave, ref errorhandler);
+                    module.Get_Vol_Range(out volIndex_Slave, ref errorhandler);
                     if (errorhandler.IsError)
                     {
                         continue;
                     }
-                    else if (volIndex_Slave == Voltage_Range.VR300V)
+                    else if (volIndex_Slave == Voltage_Range.HIGH)
                     {
                         if (nume_Voltage.Value < 0 || nume_Voltage.Value > 300)
                             errorhandler.SetErrorData(true, 0, "Write failure.\r\n" + module.Com_Name + " voltage setting is out of range.");
                     }
-                    else if (volIndex_Slave == Voltage_Range.VR150V)
+                    else if (volIndex_Slave == Voltage_Range.LOW)
                     {
                         if (nume_Voltage.Value < 0 || nume_Voltage.Value > 150)
                             errorhandler.SetErrorData(true, 0, "Write failure.\r\n" + module.Com_Name + " voltage setting is out of range.");
@@ -1891,15 +1891,15 @@ namespace N_Phase_AC_Power_9833
                 if (row == 0)
                 {
                     Module9833 module = NPhaseACPower9833_1.List_Master_Module9833[0];
-                    module.Get_Output_Status(ref status_Master, ref errorhandler);
-                    if (status_Master == Off_On.Off)
+                    module.Get_Output_Status(out status_Master, ref errorhandler);
+                    if (status_Master == Off_On.OFF)
                         module.Set_Vol_Range((Voltage_Range)comboBox_VolRange.SelectedIndex, ref errorhandler );
                 }
                 else if (row >= 1 && (row - 1) < NPhaseACPower9833_1.List_Slave_Module9833.Count)
                 {
                     Module9833 module = NPhaseACPower9833_1.List_Slave_Module9833[row - 1];
-                    module.Get_Output_Status(ref status_Slave, ref errorhandler);
-                    if (status_Slave == Off_On.Off)
+                    module.Get_Output_Status(out status_Slave, ref errorhandler);
+                    if (status_Slave == Off_On.OFF)
                         module.Set_Vol_Range((Voltage_Range)comboBox_VolRange.SelectedIndex, ref errorhandler);
                 }
             }
@@ -1953,7 +1953,7 @@ namespace N_Phase_AC_Power_9833
                 try
                 {
                     string Log_Path;
-                    if (NPhaseACPower9833_1.Log_Timer1.Log_Path_Choise == Data_Path.Custom_Path)
+                    if (NPhaseACPower9833_1.Log_Timer1.Log_Path_Choise == Data_Path.User_Path)
                     {
                         Log_Path = NPhaseACPower9833_1.Log_Timer1.Log_Path;
                         Directory.CreateDirectory(Log_Path);
@@ -2041,7 +2041,7 @@ namespace N_Phase_AC_Power_9833
                     string WorkingDirectory = "";
                     string Inter_Directory = "";
                     string Log_Path = "";
-                    if (NPhaseACPower9833_1.Log_Timer1.Log_Path_Choise == Data_Path.Custom_Path)
+                    if (NPhaseACPower9833_1.Log_Timer1.Log_Path_Choise == Data_Path.User_Path)
                     {
                         Log_Path = NPhaseACPower9833_1.Log_Timer1.Log_Path;
                         Directory.CreateDirectory(Log_Path);

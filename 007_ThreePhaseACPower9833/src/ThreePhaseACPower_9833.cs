@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.IO.Ports;
+using System.Linq;
+
 namespace Three_Phase_AC_Power_9833
 {
     /// <summary>
@@ -14,6 +18,7 @@ namespace Three_Phase_AC_Power_9833
         public Module_9833.Module9833 Module9833_2;
         public Module_9833.Module9833 Module9833_3;
         public int Master_Num;
+        private int RS232_BaudRate = 19200;
 
         /// <summary>
         /// The three units are created here but not opened. Set_Master_Number needs all three to
@@ -37,8 +42,33 @@ namespace Three_Phase_AC_Power_9833
             UserControl_ThreePhaseACPower_9833_1 = new UserControl_ThreePhaseACPower_9833(this);
         }
 
+        /// <summary>
+        /// Tries the serial ports in order at 19200 baud, as NPhaseACPower9833.Scan_And_Connect_Source
+        /// does; the first three units that answer become Module9833_1 to Module9833_3. With fewer
+        /// than three the ones found are still kept, so Disconnect closes them.
+        /// </summary>
         public void Connect(ref BKHandler.ErrorHandler errorHandler)
         {
+            if (errorHandler.IsError) { return; }
+
+            List<Module_9833.Module9833> found = new List<Module_9833.Module9833>();
+            foreach (string portName in SerialPort.GetPortNames().OrderBy(p => p.Length).ThenBy(p => p))
+            {
+                if (found.Count == 3) { break; }
+                // A rejected model leaves its RS_232C1 null, so each port gets a new unit.
+                Module_9833.Module9833 module = new Module_9833.Module9833();
+                BKHandler.ErrorHandler errorHandler_temp = new BKHandler.ErrorHandler();
+                module.Connect(portName, RS232_BaudRate, ref errorHandler_temp);
+                if (!errorHandler_temp.IsError) { found.Add(module); }
+            }
+
+            if (found.Count > 0) { Module9833_1 = found[0]; }
+            if (found.Count > 1) { Module9833_2 = found[1]; }
+            if (found.Count > 2) { Module9833_3 = found[2]; }
+            if (found.Count < 3)
+            {
+                errorHandler.SetErrorData(true, 0, "Three sources are needed, " + found.Count + " found.");
+            }
         }
 
         public void Disconnect(ref BKHandler.ErrorHandler errorHandler)
@@ -158,11 +188,11 @@ namespace Three_Phase_AC_Power_9833
             // reads anything other than OFF keeps its current range, so on a live unit the range
             // is skipped without setting an error.
             Module_9833.Off_On mStatus_9833_1 = default(Module_9833.Off_On);
-            Module9833_1.Get_Output_Status(ref mStatus_9833_1, ref errorHandler);
+            Module9833_1.Get_Output_Status(out mStatus_9833_1, ref errorHandler);
             Module_9833.Off_On mStatus_9833_2 = default(Module_9833.Off_On);
-            Module9833_2.Get_Output_Status(ref mStatus_9833_2, ref errorHandler);
+            Module9833_2.Get_Output_Status(out mStatus_9833_2, ref errorHandler);
             Module_9833.Off_On mStatus_9833_3 = default(Module_9833.Off_On);
-            Module9833_3.Get_Output_Status(ref mStatus_9833_3, ref errorHandler);
+            Module9833_3.Get_Output_Status(out mStatus_9833_3, ref errorHandler);
 
             if (mStatus_9833_1 == Module_9833.Off_On.OFF) { Module9833_1.Set_Vol_Range(voltage_Range, ref errorHandler); }
             if (mStatus_9833_2 == Module_9833.Off_On.OFF) { Module9833_2.Set_Vol_Range(voltage_Range, ref errorHandler); }
@@ -262,8 +292,10 @@ namespace Three_Phase_AC_Power_9833
 
         public void Get_Measure_Voltage(out double vol1, out double vol2, out double vol3, ref BKHandler.ErrorHandler errorHandler)
         {
-            // All three outputs are set to 0 and no unit is read.
-            vol1 = vol2 = vol3 = 0;
+            // Each unit's measured AC voltage; a value is 0 when its read is skipped or fails.
+            Module9833_1.Get_Measure_AC_Voltage(out vol1, ref errorHandler);
+            Module9833_2.Get_Measure_AC_Voltage(out vol2, ref errorHandler);
+            Module9833_3.Get_Measure_AC_Voltage(out vol3, ref errorHandler);
         }
     }
 }
