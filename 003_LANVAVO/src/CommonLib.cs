@@ -22,12 +22,12 @@ namespace LANVAVO
             return ExecuteCommand(isRead, Command, 256);
         }
         /// <summary>
-        /// Culture II uses a comma decimal separator: replies have dots turned into commas, while
+        /// Culture DE uses a comma decimal separator: replies have dots turned into commas, while
         /// other cultures have commas in the command turned into dots before sending.
         /// </summary>
         public static string ExecuteCommand(bool isRead, string Command, StringUtil.CultureType Type)
         {
-            if (Type == StringUtil.CultureType.II)
+            if (Type == StringUtil.CultureType.DE)
                 return ExecuteCommand(isRead, Command, 256).Replace('.', ',');
             else
                 return ExecuteCommand(isRead, Command.Replace(',', '.'), 256);

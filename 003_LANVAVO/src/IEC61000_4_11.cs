@@ -402,6 +402,7 @@ namespace LANVAVO
             }
             else
             {
+                CommonLib.ExecuteCommand(false, "OUTP 0");
                 blkOutput.BackColor = Color.DimGray;
                 btnOutput.Text = "ON";
 
@@ -1159,6 +1160,7 @@ namespace LANVAVO
         private System.Windows.Forms.Label blkTrigger;
         private System.Windows.Forms.Button btnTrigger;
         private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label2;
         private System.Windows.Forms.GroupBox gbxReadback;
         private System.Windows.Forms.TextBox txtRT3;
         private System.Windows.Forms.Label label19;

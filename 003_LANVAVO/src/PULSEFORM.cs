@@ -50,10 +50,10 @@ namespace LANVAVO
         #region Property
         /// <summary>
         /// UICultureType comes from the constructor and is passed with every query whose reply is
-        /// parsed. DUTCultureType stays CA and is passed with set commands.
+        /// parsed. DUTCultureType stays US and is passed with set commands.
         /// </summary>
-        private StringUtil.CultureType UICultureType = StringUtil.CultureType.CA;
-        private StringUtil.CultureType DUTCultureType = StringUtil.CultureType.CA;
+        private StringUtil.CultureType UICultureType = StringUtil.CultureType.US;
+        private StringUtil.CultureType DUTCultureType = StringUtil.CultureType.US;
         #endregion
 
         #region EVENT

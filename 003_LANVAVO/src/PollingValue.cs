@@ -94,10 +94,10 @@ namespace LANVAVO
         }
 
         /// <summary>
-        /// Picks the parse path in Data. COMMA swaps '.' for ',' before parsing, and any other
+        /// Picks the parse path in Data. DE swaps '.' for ',' before parsing, and any other
         /// value parses the fields as they arrive.
         /// </summary>
-        public StringUtil.CultureType CType = StringUtil.CultureType.DOT;
+        public StringUtil.CultureType CType = StringUtil.CultureType.US;
         /// <summary>
         /// Expects at least 15 comma-separated fields in a fixed order, running Vrms, Vdc, Freq,
         /// Irms, Pwr, Ip+, Ip-, CF, PF, Iinr, S, Q, Idc, Theta, Output. Fields after the fifteenth
@@ -110,7 +110,7 @@ namespace LANVAVO
                 // This path has no try/catch, so a short line or a bad number throws partway
                 // through. Fields before the failing one already hold the new values, and the rest
                 // keep the old ones.
-                if (CType == StringUtil.CultureType.COMMA)
+                if (CType == StringUtil.CultureType.DE)
                 {
                     // Splitting on ',' means a field written with a decimal comma would break into
                     // two fields, so this path only works if the line arrives with '.' decimals.

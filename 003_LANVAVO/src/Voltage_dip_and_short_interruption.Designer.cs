@@ -285,7 +285,6 @@ namespace LANVAVO
             this.blkTrigger.Name = "blkTrigger";
             this.blkTrigger.Size = new System.Drawing.Size(50, 50);
             this.blkTrigger.TabIndex = 30;
-            this.blkTrigger.Visible = false;
             // 
             // btnTrigger
             // 
@@ -295,7 +294,6 @@ namespace LANVAVO
             this.btnTrigger.TabIndex = 29;
             this.btnTrigger.Text = "ON";
             this.btnTrigger.UseVisualStyleBackColor = true;
-            this.btnTrigger.Visible = false;
             this.btnTrigger.Click += new System.EventHandler(this.btnTrigger_Click);
             // 
             // label8
@@ -306,7 +304,6 @@ namespace LANVAVO
             this.label8.Size = new System.Drawing.Size(46, 15);
             this.label8.TabIndex = 28;
             this.label8.Text = "Trigger";
-            this.label8.Visible = false;
             // 
             // gbxReadback
             // 
