@@ -91,7 +91,6 @@ namespace LANVAVO
             lc.SyncSource = SYNC_SOURCE.PHASE;
             lc.Base = BASE.TIME;
             lc.Trigger = TRIGGER.AUTO;
-            lc.StepList.Clear();
         }
 
         private void t_Tick(object sender, EventArgs e)
