@@ -958,11 +958,17 @@ namespace N_Phase_AC_Power_9833
             {
                 Font = new Font("新細明體", 12, FontStyle.Regular),
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
+                ForeColor = Color.Black,
+                SelectionBackColor = SystemColors.Highlight,
+                SelectionForeColor = SystemColors.HighlightText,
             };
             dataGridView_Output.DefaultCellStyle = new DataGridViewCellStyle
             {
                 Font = new Font("新細明體", 12, FontStyle.Regular),
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
+                ForeColor = Color.Black,
+                SelectionBackColor = SystemColors.Highlight,
+                SelectionForeColor = SystemColors.HighlightText,
             };
             #region BackgroundWorker
             BackgroundWorker1 = new BackgroundWorker();

@@ -22,25 +22,23 @@ namespace Module9833Example
             ThreePhaseACPower_9833 threePhase = new ThreePhaseACPower_9833();
 
             // Panel 2 has no read button; the host reads its values.
-            Button read = new Button { Text = "Read all", Dock = DockStyle.Top };
+            Button read = new Button { Text = "Read all", AutoSize = true };
             read.Click += (s, e) =>
             {
                 ErrorHandler errorHandler = new ErrorHandler();
                 unit.UserControl_Module_9833_2_1.Read_All_Param(ref errorHandler);
             };
             FlowLayoutPanel one = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
-            Panel second = new Panel { AutoSize = true };
-            second.Controls.Add(unit.UserControl_Module_9833_2_1);
-            second.Controls.Add(read);
             one.Controls.Add(unit.UserControl_Module98331);
-            one.Controls.Add(second);
+            one.Controls.Add(unit.UserControl_Module_9833_2_1);
+            one.Controls.Add(read);
 
             TabControl tabs = new TabControl { Dock = DockStyle.Fill };
             tabs.TabPages.Add(Page("One unit", one));
             tabs.TabPages.Add(Page("N-phase", nPhase.UserControl_NPhaseACPower9833_1));
             tabs.TabPages.Add(Page("Three-phase", threePhase.UserControl_ThreePhaseACPower_9833_1));
 
-            Form form = new Form { Text = "9833 driver library example", Width = 1100, Height = 800 };
+            Form form = new Form { Text = "9833 driver library example", Width = 1250, Height = 800 };
             form.Controls.Add(tabs);
             form.FormClosing += (s, e) =>
             {
