@@ -39,7 +39,9 @@ namespace Module_9833
             Module9833_1.Get_Vol_Range(out range, ref errorHandler);
 
             // All five reads share one handler, so this single check covers any failed read; on
-            // failure no box is updated and old values remain.
+            // failure no box is updated and old values remain. The writing controls, disabled until
+            // then, follow the result as the first panel's tabs follow Connect.
+            tableLayoutPanel2.Enabled = !errorHandler.IsError;
             if (errorHandler.IsError)
             {
                 //显示错误信息
