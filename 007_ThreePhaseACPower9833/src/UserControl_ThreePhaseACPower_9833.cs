@@ -78,7 +78,7 @@ namespace Three_Phase_AC_Power_9833
                 NewLabel("Measured (V)", 255), textBox_Vol1, textBox_Vol2, textBox_Vol3, button_ReadVoltage });
             this.BackColor = Color.White;
             this.Name = "UserControl_ThreePhaseACPower_9833";
-            this.Size = new Size(420, 290);
+            this.Size = new Size(600, 290);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
