@@ -24,7 +24,7 @@ namespace LANVAVO
             this.ClientSize = new System.Drawing.Size(260, 120);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = this.MinimizeBox = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "About";
         }
     }
