@@ -3,7 +3,8 @@
 # (socat ptys, the RS-232 cables), and stops exactly the processes it started (ids in $PIDS).
 #   bash stubs/bench.sh start   unit on TCP 5025 (LXI answer on UDP 111, also /dev/ttyUSB70),
 #                               unit on TCP 5105 (GPIB address 5), units with roles Master, Slave,
-#                               Slave on TCP 5071..5073, reached as /dev/ttyUSB71..73; 60 ohm loads
+#                               Slave on TCP 5071..5073, reached as /dev/ttyUSB71..73 (the slaves follow the
+#                               master's output); 60 ohm loads
 #   bash stubs/bench.sh stop
 cd "$(dirname "$0")/.."
 PIDS=/tmp/acpower-bench.pids
@@ -12,7 +13,7 @@ LOAD=60
 
 listens() { (echo > "/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 
-unit() { # port role [--lxi]
+unit() { # port role [options]
     if listens "$1"; then echo "bench: TCP port $1 is already in use" >&2; exit 1; fi
     nohup mono "$EXE" --port "$1" --role "$2" --load "$LOAD" $3 >/dev/null 2>&1 &
     echo $! >> "$PIDS"
@@ -37,7 +38,7 @@ start)
     unit 5025 Disable --lxi
     link 70 5025
     unit 5105 Disable
-    unit 5071 Master; link 71 5071
+    unit 5071 Master "--slaves 5072,5073"; link 71 5071
     unit 5072 Slave; link 72 5072
     unit 5073 Slave; link 73 5073
     echo "bench started: TCP 5025 (LXI, /dev/ttyUSB70), 5105 (GPIB 5), /dev/ttyUSB71..73 (Master, Slave, Slave)"
