@@ -82,8 +82,10 @@ namespace Tests.LANVAVO
             return Application.OpenForms.Cast<Form>().Except(before).Single();
         }
 
+        /// <summary>Queries the unit on its own connection, once the program's writes have landed.</summary>
         public static string Ask(int port, string query)
         {
+            if (CommonLib.VISA != null) CommonLib.ExecuteCommand(true, "*IDN?");
             using (var client = new TcpClient("127.0.0.1", port))
             {
                 var stream = client.GetStream();
