@@ -160,7 +160,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
             max = !double.IsNaN(maximum) ? maximum : v.Length > 0 ? v.Max() : 1;
             if (max <= min)
             {
-                if (double.IsNaN(maximum)) max = min + 1;
+                // A constant line sits in the middle when neither limit is set.
+                if (double.IsNaN(maximum) && double.IsNaN(minimum)) { min -= 0.5; max = min + 1; }
+                else if (double.IsNaN(maximum)) max = min + 1;
                 else min = max - 1;
             }
         }
