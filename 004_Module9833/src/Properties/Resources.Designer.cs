@@ -7,8 +7,6 @@ namespace Module_9833.Properties
     {
         private static global::System.Resources.ResourceManager resourceMan;
 
-        private static global::System.Globalization.CultureInfo resourceCulture;
-
         internal static global::System.Resources.ResourceManager ResourceManager
         {
             get
@@ -21,35 +19,29 @@ namespace Module_9833.Properties
             }
         }
 
-        internal static global::System.Globalization.CultureInfo Culture
-        {
-            get { return resourceCulture; }
-            set { resourceCulture = value; }
-        }
-
         internal static global::System.Drawing.Bitmap Folder_Open_01
         {
-            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Folder_Open_01", resourceCulture); }
+            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Folder_Open_01"); }
         }
 
         internal static global::System.Drawing.Bitmap Timer_WF
         {
-            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Timer_WF", resourceCulture); }
+            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Timer_WF"); }
         }
 
         internal static global::System.Drawing.Bitmap Log_file_icon
         {
-            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Log_file_icon", resourceCulture); }
+            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Log_file_icon"); }
         }
 
         internal static global::System.Drawing.Bitmap Wrong
         {
-            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Wrong", resourceCulture); }
+            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Wrong"); }
         }
 
         internal static global::System.Drawing.Bitmap Check_Mark
         {
-            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Check_Mark", resourceCulture); }
+            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Check_Mark"); }
         }
     }
 }
