@@ -1,10 +1,10 @@
 #!/bin/bash
 # Stand-in bench: starts the stand-in units (stubs/Instrument, the AC sources) and their serial links
 # (socat ptys, the RS-232 cables), and stops exactly the processes it started (ids in $PIDS).
-#   bash stubs/bench.sh start   unit on TCP 5025 (LXI answer on UDP 111, also /dev/ttyUSB70),
-#                               unit on TCP 5105 (GPIB address 5), units with roles Master, Slave,
-#                               Slave on TCP 5071..5073, reached as /dev/ttyUSB71..73 (the slaves follow the
-#                               master's output); 60 ohm loads
+#   bash stubs/bench.sh start   unit on TCP 5025 (LXI answer on UDP 111, also /dev/ttyUSB74),
+#                               unit on TCP 5105 (GPIB address 5), linked units with roles Master, Slave,
+#                               Slave on TCP 5071..5073, reached as /dev/ttyUSB71..73 (the linked units
+#                               follow whichever of them is master); 60 ohm loads
 #   bash stubs/bench.sh stop
 cd "$(dirname "$0")/.."
 PIDS=/tmp/acpower-bench.pids
@@ -36,12 +36,12 @@ start)
     [ -f stubs/serial/ptyline.so ] || gcc -shared -fPIC -O2 -o stubs/serial/ptyline.so stubs/serial/ptyline.c -ldl || exit 1
     trap '[ $? -ne 0 ] && bash "$0" stop' EXIT
     unit 5025 Disable --lxi
-    link 70 5025
+    link 74 5025
     unit 5105 Disable
-    unit 5071 Master "--slaves 5072,5073"; link 71 5071
-    unit 5072 Slave; link 72 5072
-    unit 5073 Slave; link 73 5073
-    echo "bench started: TCP 5025 (LXI, /dev/ttyUSB70), 5105 (GPIB 5), /dev/ttyUSB71..73 (Master, Slave, Slave)"
+    unit 5071 Master "--linked 5072,5073"; link 71 5071
+    unit 5072 Slave "--linked 5071,5073"; link 72 5072
+    unit 5073 Slave "--linked 5071,5072"; link 73 5073
+    echo "bench started: TCP 5025 (LXI, /dev/ttyUSB74), 5105 (GPIB 5), /dev/ttyUSB71..73 (Master, Slave, Slave)"
     echo "serial programs under Mono: export LD_PRELOAD=$PWD/stubs/serial/ptyline.so"
     ;;
 stop)

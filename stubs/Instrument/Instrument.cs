@@ -1,8 +1,9 @@
 // Stand-in for one AC power source unit (a device that can't be had here): a console program that
 // answers the SCPI lines the project sends on TCP 127.0.0.1:<port>, computes its readings from its
 // settings and a resistive load, and with --lxi answers the LXI port-mapper query on UDP 111.
-// A master given --slaves passes its output state on to those units, as linked phases follow the master.
-// Usage: mono Instrument.exe [--port 5025] [--role Master|Slave|Disable] [--load OHMS] [--lxi] [--slaves P,P]
+// Given --linked, the unit passes each change of its output state on to those units while its role is
+// Master, as linked phases follow whichever of them is master; a slave passes nothing on.
+// Usage: mono Instrument.exe [--port 5025] [--role Master|Slave|Disable] [--load OHMS] [--lxi] [--linked P,P]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -35,7 +36,7 @@ namespace Instrument
         static int port = 5025;
         static bool output;
         static uint errorBits;
-        static string[] slaves = new string[0];
+        static string[] linked = new string[0];
 
         public static int Main(string[] args)
         {
@@ -48,8 +49,8 @@ namespace Instrument
                 else if (i + 1 < args.Length && a == "--port") port = int.Parse(args[++i]);
                 else if (i + 1 < args.Length && a == "--role") Settings["SYST:PHAS:ROL"] = args[++i];
                 else if (i + 1 < args.Length && a == "--load") load = double.Parse(args[++i], Inv);
-                else if (i + 1 < args.Length && a == "--slaves") slaves = args[++i].Split(',');
-                else { Console.Error.WriteLine("usage: Instrument.exe [--port N] [--role Master|Slave|Disable] [--load OHMS] [--lxi] [--slaves P,P]"); return 2; }
+                else if (i + 1 < args.Length && a == "--linked") linked = args[++i].Split(',');
+                else { Console.Error.WriteLine("usage: Instrument.exe [--port N] [--role Master|Slave|Disable] [--load OHMS] [--lxi] [--linked P,P]"); return 2; }
             }
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
@@ -108,17 +109,18 @@ namespace Instrument
             bool query = header.EndsWith("?");
             string key = string.Join(":", Array.ConvertAll(header.TrimEnd('?').Split(':'), Node));
             string reply = query ? Query(key) : null;
-            if (!query) Command(key, arg);
             bool was = output;
+            if (!query) Command(key, arg);
             if (output && Measure()[3] > Number(Get("OUTP:LIM:CURR")))
             {
                 // Over-current protection: flag SW_OCP and turn the output off.
                 errorBits |= 0x4;
                 output = false;
             }
-            if (key == "OUTP" || output != was)
-                foreach (string slave in slaves)
-                    Tell(int.Parse(slave), output ? "OUTP 1" : "OUTP 0");
+            // Only a change is passed on, so two units set Master at once do not echo it back and forth.
+            if (output != was && Get("SYST:PHAS:ROL").Equals("Master", StringComparison.OrdinalIgnoreCase))
+                foreach (string unit in linked)
+                    Tell(int.Parse(unit), output ? "OUTP 1" : "OUTP 0");
             return reply;
         }
 
@@ -155,11 +157,11 @@ namespace Instrument
             return Get(key);
         }
 
-        static void Tell(int slavePort, string line)
+        static void Tell(int unitPort, string line)
         {
             try
             {
-                using (var client = new TcpClient("127.0.0.1", slavePort))
+                using (var client = new TcpClient("127.0.0.1", unitPort))
                 {
                     byte[] data = Encoding.ASCII.GetBytes(line + "\n");
                     client.GetStream().Write(data, 0, data.Length);
