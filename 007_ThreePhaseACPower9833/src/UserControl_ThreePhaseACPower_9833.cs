@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using BKHandler;
 
@@ -12,11 +13,24 @@ namespace Three_Phase_AC_Power_9833
     public class UserControl_ThreePhaseACPower_9833 : UserControl
     {
         private ThreePhaseACPower_9833 ThreePhaseACPower_9833_1;
+        // Log and power-on timer while output is on, as the N-phase panel runs them.
+        private Timer Log_Timer_Timer;
+        private bool Log_Timer_First_Time = true;
+        private String Log_File_Name = null;
+        private StreamWriter Log_StreamWriter = null;
+        private DateTime Log_Timer_Base_Time;
+        private bool Log_Timer_Lock = false;
+        private DateTime DateTime_Log_Rate = DateTime.Now;
+        private UInt64 Timer_Count = 0;
+        private String Log_Version = "1.00m";
 
         public UserControl_ThreePhaseACPower_9833(ThreePhaseACPower_9833 threePhaseACPower_9833)
         {
             InitializeComponent();
             ThreePhaseACPower_9833_1 = threePhaseACPower_9833;
+            Log_Timer_Timer = new Timer();
+            Log_Timer_Timer.Interval = 10;
+            Log_Timer_Timer.Tick += new EventHandler(Log_Timer_Timer_Tick);
         }
 
         #region Layout
@@ -117,6 +131,7 @@ namespace Three_Phase_AC_Power_9833
 
         private void button_Disconnect_Click(object sender, EventArgs e)
         {
+            Stop_Log_Timer();
             ErrorHandler errorhandler = new ErrorHandler();
             ThreePhaseACPower_9833_1.Disconnect(ref errorhandler);
             label_CommunicationStatus.ForeColor = Color.Red;
@@ -156,13 +171,44 @@ namespace Three_Phase_AC_Power_9833
 
         private void button_OutputOn_Click(object sender, EventArgs e)
         {
+            Stop_Log_Timer();
             ErrorHandler errorhandler = new ErrorHandler();
+            Module_9833.Log_Timer_Class log_Timer1 = ThreePhaseACPower_9833_1.Log_Timer1;
+            log_Timer1.Get_Params(ref errorhandler);
             ThreePhaseACPower_9833_1.Set_Output_On_All(ref errorhandler);
+            if (!errorhandler.IsError && (log_Timer1.Timer_Enable || log_Timer1.Log_Enable))
+            {
+                Timer_Count = 0;
+                Log_Timer_First_Time = true;
+                Log_Timer_Timer.Enabled = true;
+            }
+            if (!errorhandler.IsError && log_Timer1.Log_Enable)
+            {
+                Log_File_Name = DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".csv";
+                string Log_Path = log_Timer1.Log_Path;
+                if (log_Timer1.Log_Path_Choise != Module_9833.Data_Path.User_Path)
+                {
+                    Log_Path = Environment.CurrentDirectory + "\\Log_Data\\" + DateTime.Now.ToString("yyyy_MM_dd");
+                }
+                try
+                {
+                    Directory.CreateDirectory(Log_Path);
+                    Log_StreamWriter = new StreamWriter(Log_Path + "\\" + Log_File_Name, true);
+                    Log_StreamWriter.WriteLine("File version: " + Log_Version);
+                    Log_StreamWriter.WriteLine("Time,Source 1 Volts,Source 2 Volts,Source 3 Volts");
+                }
+                catch
+                {
+                    Log_StreamWriter = null;
+                    errorhandler.SetErrorData(true, 0, "Log function failed, it may be that the file is opened or the path does not exist.");
+                }
+            }
             errorhandler.ShowErrorMessage();
         }
 
         private void button_OutputOff_Click(object sender, EventArgs e)
         {
+            Stop_Log_Timer();
             ErrorHandler errorhandler = new ErrorHandler();
             ThreePhaseACPower_9833_1.Set_Output_Off_All(ref errorhandler);
             errorhandler.ShowErrorMessage();
@@ -185,6 +231,46 @@ namespace Three_Phase_AC_Power_9833
             textBox_Vol1.Text = vol1.ToString("0.0");
             textBox_Vol2.Text = vol2.ToString("0.0");
             textBox_Vol3.Text = vol3.ToString("0.0");
+        }
+        #endregion
+
+        #region Log_Timer_Timer
+        private void Log_Timer_Timer_Tick(object sender, EventArgs e)
+        {
+            if (Log_Timer_Lock)
+                return;
+            Log_Timer_Lock = true;
+            if (Log_Timer_First_Time)
+            {
+                Log_Timer_First_Time = false;
+                Log_Timer_Base_Time = DateTime.Now;
+                DateTime_Log_Rate = DateTime.Now;
+            }
+            Module_9833.Log_Timer_Class log_Timer1 = ThreePhaseACPower_9833_1.Log_Timer1;
+            if (Log_StreamWriter != null && (DateTime.Now - DateTime_Log_Rate).TotalMilliseconds >= 0)
+            {
+                Timer_Count++;
+                DateTime_Log_Rate = Log_Timer_Base_Time.AddSeconds(Timer_Count * log_Timer1.Log_Sample_Rate);
+                ErrorHandler errorhandler = new ErrorHandler();
+                ThreePhaseACPower_9833_1.Get_Measure_Voltage(out double vol1, out double vol2, out double vol3, ref errorhandler);
+                Log_StreamWriter.WriteLine(' ' + DateTime.Now.ToString("HH:mm:ss.fff") + "," + vol1.ToString("0.0") + "," + vol2.ToString("0.0") + "," + vol3.ToString("0.0"));
+            }
+            // Called rather than clicked: a click does nothing while the panel is not visible.
+            if (log_Timer1.Timer_Enable && (DateTime.Now - Log_Timer_Base_Time).TotalMilliseconds > log_Timer1.Power_On_Time * 1000)
+            {
+                button_OutputOff_Click(this, EventArgs.Empty);
+            }
+            Log_Timer_Lock = false;
+        }
+
+        private void Stop_Log_Timer()
+        {
+            Log_Timer_Timer.Enabled = false;
+            if (Log_StreamWriter != null)
+            {
+                Log_StreamWriter.Close();
+                Log_StreamWriter = null;
+            }
         }
         #endregion
     }

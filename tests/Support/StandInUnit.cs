@@ -12,7 +12,8 @@ namespace Tests.Support
 {
     /// <summary>
     /// One stand-in unit (stubs/Instrument) for a test: `mono Instrument.exe` on a TCP port and, with
-    /// serial, a socat pty reached as /dev/ttyUSB&lt;n&gt; (n from 80, the first free). Dispose ends only
+    /// serial, a socat pty reached as /dev/ttyUSB&lt;n&gt; (n from 80, the first free); linked names the ports of
+    /// the units that follow its output while it is master. Dispose ends only
     /// the processes it started and removes its links.
     /// </summary>
     public sealed class StandInUnit : IDisposable
@@ -24,7 +25,7 @@ namespace Tests.Support
         public string SerialPortName { get; private set; }
 
         public static StandInUnit Start(string role = "Disable", double loadOhms = 50, bool lxi = false,
-                                        int port = 0, bool serial = false)
+                                        int port = 0, bool serial = false, string linked = null)
         {
             var unit = new StandInUnit();
             try
@@ -38,8 +39,8 @@ namespace Tests.Support
                 }
                 unit.Port = port;
                 string exe = Path.Combine(Path.GetDirectoryName(new Uri(typeof(StandInUnit).Assembly.CodeBase).LocalPath), "Instrument.exe");
-                Process mono = unit.Run("mono", string.Format(CultureInfo.InvariantCulture, "\"{0}\" --port {1} --role {2} --load {3}{4}",
-                    exe, port, role, loadOhms, lxi ? " --lxi" : ""));
+                Process mono = unit.Run("mono", string.Format(CultureInfo.InvariantCulture, "\"{0}\" --port {1} --role {2} --load {3}{4}{5}",
+                    exe, port, role, loadOhms, lxi ? " --lxi" : "", linked != null ? " --linked " + linked : ""));
                 WaitFor(() => Listens(port), mono, "the unit to listen on port " + port);
                 if (serial)
                 {

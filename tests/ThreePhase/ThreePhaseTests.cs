@@ -1,5 +1,12 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using BKHandler;
 using Tests.Support;
 using Three_Phase_AC_Power_9833;
@@ -108,6 +115,68 @@ namespace Tests.ThreePhase
             supply.Get_Measure_Voltage(out double vol1, out double vol2, out double vol3, ref error);
             Assert.False(error.IsError, error.ErrorMessage);
             Assert.Equal(set, new[] { vol1, vol2, vol3 });
+        }
+    }
+
+    /// <summary>
+    /// The panel's Log/Timer on three units linked as on the bench cable, so the slaves follow the
+    /// master's output; Config.ini and Log_Data go to a directory of the test's own.
+    /// </summary>
+    public class ThreePhasePanelTests : IDisposable
+    {
+        readonly StandInUnit[] units;
+        readonly ThreePhaseACPower_9833 supply = new ThreePhaseACPower_9833();
+        readonly string saved = Environment.CurrentDirectory;
+        readonly string dir = Path.Combine(Path.GetTempPath(), "threephase-" + Guid.NewGuid().ToString("N"));
+
+        public ThreePhasePanelTests()
+        {
+            TcpListener[] probes = Enumerable.Range(0, 3).Select(i => new TcpListener(IPAddress.Loopback, 0)).ToArray();
+            foreach (TcpListener probe in probes) probe.Start();
+            int[] ports = probes.Select(p => ((IPEndPoint)p.LocalEndpoint).Port).ToArray();
+            foreach (TcpListener probe in probes) probe.Stop();
+            units = ports.Select(port => StandInUnit.Start(port: port, serial: true,
+                linked: string.Join(",", ports.Where(p => p != port)))).ToArray();
+            Directory.CreateDirectory(dir);
+            Environment.CurrentDirectory = dir;
+        }
+
+        public void Dispose()
+        {
+            var error = new ErrorHandler();
+            supply.Disconnect(ref error);
+            foreach (StandInUnit unit in units) unit.Dispose();
+            Environment.CurrentDirectory = saved;
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void LogWritesTheThreeVoltagesAndTheTimerSwitchesAllOff()
+        {
+            var error = new ErrorHandler();
+            supply.Connect(ref error);
+            supply.Set_Master_Number(1, ref error);
+            Module9833[] modules = { supply.Module9833_1, supply.Module9833_2, supply.Module9833_3 };
+            for (int i = 0; i < 3; i++) modules[i].Set_AC_Voltege(100 + 10 * i, ref error);
+            Log_Timer_Class log = supply.Log_Timer1;
+            log.Log_Enable = true;
+            log.Log_Sample_Rate = 0.5;
+            log.Timer_Enable = true;
+            log.Power_On_Time = 2;
+            log.Save_Params(ref error);
+            Assert.False(error.IsError, error.ErrorMessage);
+
+            UserControl panel = supply.UserControl_ThreePhaseACPower_9833_1;
+            panel.GetType().GetMethod("button_OutputOn_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(panel, new object[] { null, EventArgs.Empty });
+            for (var watch = Stopwatch.StartNew(); watch.Elapsed.TotalSeconds < 4; Thread.Sleep(10))
+                Application.DoEvents();
+
+            Off_On[] states = modules.Select(m => { m.Get_Output_Status(out Off_On s, ref error); return s; }).ToArray();
+            string[] lines = File.ReadAllLines(Directory.GetFiles(Path.Combine(dir, "Log_Data"), "*.csv", SearchOption.AllDirectories).Single());
+            Assert.False(error.IsError, error.ErrorMessage);
+            Assert.Equal(new[] { Off_On.OFF, Off_On.OFF, Off_On.OFF }, states);
+            Assert.EndsWith(",100.0,110.0,120.0", lines[2]);
         }
     }
 }
