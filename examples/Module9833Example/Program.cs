@@ -8,8 +8,9 @@ using Three_Phase_AC_Power_9833;
 namespace Module9833Example
 {
     /// <summary>
-    /// Hosts the panels of the 9833 driver library, one tab each: one unit (both of its panels),
-    /// N-phase and three-phase.
+    /// Hosts the panels of the 9833 driver library in one scrolling window: one unit (both of its
+    /// panels), N-phase and three-phase. They all stay visible, so a panel's own timer can switch
+    /// its output off while another is scrolled into view.
     /// </summary>
     static class Program
     {
@@ -28,18 +29,18 @@ namespace Module9833Example
                 ErrorHandler errorHandler = new ErrorHandler();
                 unit.UserControl_Module_9833_2_1.Read_All_Param(ref errorHandler);
             };
-            FlowLayoutPanel one = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
+            FlowLayoutPanel one = new FlowLayoutPanel { AutoSize = true };
             one.Controls.Add(unit.UserControl_Module98331);
             one.Controls.Add(unit.UserControl_Module_9833_2_1);
             one.Controls.Add(read);
 
-            TabControl tabs = new TabControl { Dock = DockStyle.Fill };
-            tabs.TabPages.Add(Page("One unit", one));
-            tabs.TabPages.Add(Page("N-phase", nPhase.UserControl_NPhaseACPower9833_1));
-            tabs.TabPages.Add(Page("Three-phase", threePhase.UserControl_ThreePhaseACPower_9833_1));
+            FlowLayoutPanel panels = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+            panels.Controls.Add(one);
+            panels.Controls.Add(nPhase.UserControl_NPhaseACPower9833_1);
+            panels.Controls.Add(threePhase.UserControl_ThreePhaseACPower_9833_1);
 
             Form form = new Form { Text = "9833 driver library example", Width = 1250, Height = 800 };
-            form.Controls.Add(tabs);
+            form.Controls.Add(panels);
             form.FormClosing += (s, e) =>
             {
                 nPhase.UserControl_NPhaseACPower9833_1.Close_BackgroundWorker();
@@ -49,13 +50,6 @@ namespace Module9833Example
                 threePhase.Disconnect(ref errorHandler);
             };
             Application.Run(form);
-        }
-
-        static TabPage Page(string text, Control control)
-        {
-            TabPage page = new TabPage(text) { AutoScroll = true };
-            page.Controls.Add(control);
-            return page;
         }
     }
 }
