@@ -15,12 +15,10 @@ namespace Three_Phase_AC_Power_9833
         private ThreePhaseACPower_9833 ThreePhaseACPower_9833_1;
         // Log and power-on timer while output is on, as the N-phase panel runs them.
         private Timer Log_Timer_Timer;
-        private bool Log_Timer_First_Time = true;
-        private String Log_File_Name = null;
         private StreamWriter Log_StreamWriter = null;
         private DateTime Log_Timer_Base_Time;
+        // Reads of the units pump messages, so a tick can start inside another.
         private bool Log_Timer_Lock = false;
-        private DateTime DateTime_Log_Rate = DateTime.Now;
         private UInt64 Timer_Count = 0;
         private String Log_Version = "1.00m";
 
@@ -179,12 +177,12 @@ namespace Three_Phase_AC_Power_9833
             if (!errorhandler.IsError && (log_Timer1.Timer_Enable || log_Timer1.Log_Enable))
             {
                 Timer_Count = 0;
-                Log_Timer_First_Time = true;
+                Log_Timer_Base_Time = DateTime.Now;
                 Log_Timer_Timer.Enabled = true;
             }
             if (!errorhandler.IsError && log_Timer1.Log_Enable)
             {
-                Log_File_Name = DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".csv";
+                string Log_File_Name = DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".csv";
                 string Log_Path = log_Timer1.Log_Path;
                 if (log_Timer1.Log_Path_Choise != Module_9833.Data_Path.User_Path)
                 {
@@ -240,17 +238,11 @@ namespace Three_Phase_AC_Power_9833
             if (Log_Timer_Lock)
                 return;
             Log_Timer_Lock = true;
-            if (Log_Timer_First_Time)
-            {
-                Log_Timer_First_Time = false;
-                Log_Timer_Base_Time = DateTime.Now;
-                DateTime_Log_Rate = DateTime.Now;
-            }
             Module_9833.Log_Timer_Class log_Timer1 = ThreePhaseACPower_9833_1.Log_Timer1;
-            if (Log_StreamWriter != null && (DateTime.Now - DateTime_Log_Rate).TotalMilliseconds >= 0)
+            // Line n is due n sample periods after output on.
+            if (Log_StreamWriter != null && (DateTime.Now - Log_Timer_Base_Time).TotalSeconds >= Timer_Count * log_Timer1.Log_Sample_Rate)
             {
                 Timer_Count++;
-                DateTime_Log_Rate = Log_Timer_Base_Time.AddSeconds(Timer_Count * log_Timer1.Log_Sample_Rate);
                 ErrorHandler errorhandler = new ErrorHandler();
                 ThreePhaseACPower_9833_1.Get_Measure_Voltage(out double vol1, out double vol2, out double vol3, ref errorhandler);
                 Log_StreamWriter.WriteLine(' ' + DateTime.Now.ToString("HH:mm:ss.fff") + "," + vol1.ToString("0.0") + "," + vol2.ToString("0.0") + "," + vol3.ToString("0.0"));
