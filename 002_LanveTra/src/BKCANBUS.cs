@@ -71,7 +71,7 @@ namespace LanveTra
                                        id,                     //ID
                                        data.ToArray());                   //Data
 
-            if (result != 0) RetErrMsg((int)result);
+            if (result != 0) throw new Exception(RetErrMsg((int)result));
         }
 
         /// <summary>
@@ -141,7 +141,11 @@ namespace LanveTra
                 result = (int)VCI_CAN_DotNET.VCI_SDK.VCI_Get_MODInfo_NoStruct(
                                 ModName, ModVersion, ModDate);
                 if (result != 0)
+                {
+                    // The port opened above is closed again, as the caller gets no port to close.
+                    VCI_CAN_DotNET.VCI_SDK.VCI_CloseCAN((byte)Int32.Parse(portName.Substring(3)));
                     throw new Exception(RetErrMsg(result));
+                }
 
                 IDN = new string(ModName).Trim('\0') + ","
                     + new string(ModVersion).Trim('\0') + ","
@@ -316,6 +320,8 @@ namespace LanveTra
                 Thread.Sleep(5);
             }
 
+            if (reCount > 5)
+                throw new Exception("Fail: " + msg);
             // Always returns the full 8-byte buffer, whatever length was received.
             return data;
         }

@@ -46,6 +46,9 @@ namespace LanveTra
             }
             catch (Exception e)
             {
+                // A client that failed to connect is released, so the next Open connects anew.
+                myTcpClient?.Close();
+                myTcpClient = null;
                 throw new Exception("Failure: " + e.Message);
             }
         }
@@ -84,7 +87,7 @@ namespace LanveTra
                 if (myTcpClient.Available > 0)
                 {
                     byte[] dump = new byte[myTcpClient.Available];
-                    myNetworkStream.Read(dump, 0, myTcpClient.Available);
+                    myNetworkStream.Read(dump, 0, dump.Length);
                 }
                 myNetworkStream.Write(data, offset, length);
             }
@@ -136,6 +139,7 @@ namespace LanveTra
                     // in pieces is taken whole.
                     for (int iLoop = 0; iLoop < 5; iLoop++)
                     {
+                        System.Threading.Thread.Sleep(1);
                         if (readSize != myTcpClient.Available)
                         {
                             readSize = myTcpClient.Available;
@@ -144,7 +148,7 @@ namespace LanveTra
                     }
 
                     readData = new byte[myTcpClient.Available];
-                    myNetworkStream.Read(readData, 0, myTcpClient.Available);
+                    myNetworkStream.Read(readData, 0, readData.Length);
                 }
                 return (readData);
             }

@@ -82,22 +82,29 @@ namespace LanveTra
             RpcReplyPacketInit(ref sRpcReply);
             int iSzRcvPckt=Marshal.SizeOf(sRpcReply);
             IntPtr pRcvBuf = Marshal.AllocHGlobal(iSzRcvPckt);
-            // Copies exactly the struct size, so a reply shorter than that throws and ends the
-            // receive loop.
-            Marshal.Copy(byRawRespData, 0, pRcvBuf, iSzRcvPckt);
-            sRpcReply = (RpcReplyPacket)Marshal.PtrToStructure(pRcvBuf, typeof(RpcReplyPacket));
-            Marshal.FreeHGlobal(pRcvBuf);
+            try
+            {
+                // Copies exactly the struct size, so a reply shorter than that throws and ends the
+                // receive loop.
+                Marshal.Copy(byRawRespData, 0, pRcvBuf, iSzRcvPckt);
+                sRpcReply = (RpcReplyPacket)Marshal.PtrToStructure(pRcvBuf, typeof(RpcReplyPacket));
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(pRcvBuf);
+            }
             return sRpcReply;
         }
         
         private static IPEndPoint[] SendDiscoveryPcktGetResp(byte[] byRawData)
         {
+            UdpClient clnt = null;
             try
             {
                 IPEndPoint ipEPRpcSrv = new IPEndPoint(DiscoveryAddress, RPC_SRV_PORT);
                 // Binds a fixed local port, so a second concurrent discovery in this process or
                 // machine fails to open the socket and returns null.
-                UdpClient clnt = new UdpClient(RPC_CLNT_PORT);
+                clnt = new UdpClient(RPC_CLNT_PORT);
                 clnt.EnableBroadcast = true;
                 clnt.Client.Blocking = true;
                 clnt.Client.EnableBroadcast = true;
@@ -145,13 +152,14 @@ namespace LanveTra
                     for (int i = 0; i < iCntInst; i++)
                         arripepInstCpy[i] = arripepInst[i];
                 }
-                // Not reached if an exception escapes the loop setup, in which case null is
-                // returned.
                 clnt.Close();
                 return arripepInstCpy;
             }
             catch (Exception ex)
             {
+                // The socket is closed here too when the setup fails, so the fixed port is freed
+                // and null is returned.
+                if (clnt != null) clnt.Close();
                 Console.Write(ex.StackTrace);
             }
 

@@ -24,8 +24,8 @@ namespace LanveTra
         /// Read timeout
         /// </summary>
         public int ReadTimeoutTime = 500;
-        private bool isTimerStop = false;
-        private bool isReadTimeout = false;
+        private volatile bool isTimerStop = false;
+        private volatile bool isReadTimeout = false;
         private int count = 0;
         private bool isSCPI = false;
         private bool isTimerEvent = false;
@@ -127,7 +127,8 @@ namespace LanveTra
                 {
                     sp.Close();
                     sp.Dispose();
-                    sp = null;
+                    // A fresh port with the same settings, so this instance can be opened again.
+                    sp = new SerialPort(sp.PortName, sp.BaudRate, sp.Parity, sp.DataBits, sp.StopBits);
                 }
             }
             catch (Exception e)

@@ -59,6 +59,7 @@ namespace LanveTra
             }
             if (visa32.viOpen(videfaultRM, visaName, 0, 0, out vi) != 0)
             {
+                visa32.viClose(videfaultRM);
                 throw new Exception("VISA Error: Open fail.");
             }
 

@@ -51,7 +51,8 @@ namespace LanveTra
         {
             List<PnPEntityInfo> what = new List<PnPEntityInfo>();
             // Only devices bound to the usbtmc service are listed.
-            ManagementObjectCollection moc = new ManagementObjectSearcher("SELECT PNPDeviceID FROM Win32_PnPEntity where Service = 'usbtmc'").Get();
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT PNPDeviceID FROM Win32_PnPEntity where Service = 'usbtmc'"))
+            using (ManagementObjectCollection moc = searcher.Get())
             foreach (ManagementObject mo in moc)
             {
                 string PNPDeviceID = mo["PNPDeviceID"] as string;
@@ -94,7 +95,8 @@ namespace LanveTra
         public static PnPEntityInfo[] AllUSBTMCDevices()
         {
             List<PnPEntityInfo> what = new List<PnPEntityInfo>();
-            ManagementObjectCollection moc = new ManagementObjectSearcher("SELECT PNPDeviceID FROM Win32_PnPEntity where Service = 'usbtmc'").Get();
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT PNPDeviceID FROM Win32_PnPEntity where Service = 'usbtmc'"))
+            using (ManagementObjectCollection moc = searcher.Get())
             foreach (ManagementObject mo in moc)
             {
                 string PNPDeviceID = mo["PNPDeviceID"] as string;

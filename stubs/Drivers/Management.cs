@@ -1,6 +1,7 @@
 // Stand-in for System.Management (WMI), which Mono does not implement: only the members that
 // LanveTra.USBTMC calls. A search yields one object for each USB device bound to the driver
-// named in the query's "Service = '...'", read from /sys/bus/usb/drivers/<service>.
+// named in the query's "Service = '...'", read from /sys/bus/usb/drivers/<service>. Results are
+// built in memory, so Dispose has nothing to release.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,7 +10,7 @@ using System.Text.RegularExpressions;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private string query;
 
@@ -30,6 +31,10 @@ namespace System.Management
                 }
             }
             return new ManagementObjectCollection(list);
+        }
+
+        public void Dispose()
+        {
         }
 
         /// <summary>
@@ -54,7 +59,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private List<ManagementObject> items;
 
@@ -66,6 +71,10 @@ namespace System.Management
         public IEnumerator GetEnumerator()
         {
             return items.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
         }
     }
 

@@ -54,7 +54,12 @@ namespace Tests.LanveTra
         public void SerialPortTalks()
         {
             using (StandInUnit unit = StandInUnit.Start(serial: true))
-                AssertTalks(new BKSerialPort(unit.SerialPortName, 9600));
+            {
+                // Closed and opened again, the same port still talks.
+                BKSerialPort port = new BKSerialPort(unit.SerialPortName, 9600);
+                AssertTalks(port);
+                AssertTalks(port);
+            }
         }
 
         [Fact]
@@ -62,6 +67,37 @@ namespace Tests.LanveTra
         {
             using (StandInUnit unit = StandInUnit.Start())
                 AssertTalks(new BKEthernet("127.0.0.1:" + unit.Port) { TimeoutCount = 2000 });
+        }
+
+        [Fact]
+        public void EthernetTakesAReplyThatArrivesInTwoPieces()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            BKEthernet eth = new BKEthernet("127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+            eth.Open();
+            try
+            {
+                using (TcpClient peer = listener.AcceptTcpClient())
+                {
+                    peer.NoDelay = true;
+                    eth.WriteString("*IDN?\n");
+                    var answer = new System.Threading.Thread(() =>
+                    {
+                        peer.GetStream().Write(new byte[] { (byte)'A', (byte)'B' }, 0, 2);
+                        System.Threading.Thread.Sleep(3);
+                        peer.GetStream().Write(new byte[] { (byte)'C', (byte)'\n' }, 0, 2);
+                    });
+                    answer.Start();
+                    Assert.Equal("ABC\n", eth.ReadString());
+                    answer.Join();
+                }
+            }
+            finally
+            {
+                eth.Close();
+                listener.Stop();
+            }
         }
 
         [Fact]
@@ -157,14 +193,21 @@ namespace Tests.LanveTra
         [Fact]
         public void EthernetOnClosedPortFails()
         {
-            BKEthernet eth = new BKEthernet("127.0.0.1:" + (5100 + FreeGpibAddress()));
+            int port = 5100 + FreeGpibAddress();
+            BKEthernet eth = new BKEthernet("127.0.0.1:" + port) { TimeoutCount = 2000 };
             Exception e = Assert.Throws<Exception>(() => eth.Open());
             Assert.StartsWith("Failure: ", e.Message);
+            // Once the unit answers on that port, opening again connects.
+            using (StandInUnit unit = StandInUnit.Start(port: port))
+                AssertTalks(eth);
         }
 
         [Fact]
         public void CanBusReportsAdapterErrors()
         {
+            // Unopened, a send fails with the adapter's error.
+            Assert.Equal("DEV_PortNotOpen_Err", Assert.Throws<Exception>(() => new BKCANBUS("USB0", 500).WriteString("MODEL?1")).Message);
+
             // No adapter on port 1: the open failure is what *IDN? answers.
             BKCANBUS missing = new BKCANBUS("USB1", 500);
             missing.Open();
