@@ -286,6 +286,10 @@ namespace RS232_C
                 // byte, so bytes after the marker stay in the port buffer for the next read.
                 int receiveLength = 1;
                 rcvData = new byte[receiveLength];
+                // One decoder for the whole reply keeps a character split over several bytes
+                // whole.
+                System.Text.Decoder decoder = System.Text.Encoding.Default.GetDecoder();
+                char[] rcvChars = new char[System.Text.Encoding.Default.GetMaxCharCount(receiveLength)];
 
                 // This loop ends only on the end marker, an error marker, or an exception such as
                 // the TimeoutException raised when no byte arrives within ReadTimeout.
@@ -308,7 +312,7 @@ namespace RS232_C
                     }
 
                     if (rcvData.Length != 0)
-                        stringData = stringData + System.Text.Encoding.Default.GetString(rcvData);
+                        stringData = stringData + new string(rcvChars, 0, decoder.GetChars(rcvData, 0, receiveLength, rcvChars, 0));
 
                     // Contains searches the whole accumulated text, so a marker split over several
                     // single-byte reads is still found once its last byte arrives.
