@@ -112,8 +112,8 @@ namespace Three_Phase_AC_Power_9833
                 // same message.
                 Master_Num = masterNum;
 
-                // The master runs at 0 degrees and the other two follow at 120 and 240. The lower
-                // numbered slave always gets 120, e.g. master 2 gives unit 1 at 120 and unit 3 at
+                // The master runs at 0 degrees and the other two follow at 120 and 240, in the
+                // order 1, 2, 3 from the master, e.g. master 2 gives unit 3 at 120 and unit 1 at
                 // 240.
                 if (masterNum == 1)
                 {
@@ -132,10 +132,10 @@ namespace Three_Phase_AC_Power_9833
                     Module9833_2.Set_Phase(0, ref errorHandler);
 
                     Module9833_1.Set_PhaseCtrl(Module_9833.Phase_Ctntrol_Type.Slave, ref errorHandler);
-                    Module9833_1.Set_Phase(120, ref errorHandler);
+                    Module9833_1.Set_Phase(240, ref errorHandler);
 
                     Module9833_3.Set_PhaseCtrl(Module_9833.Phase_Ctntrol_Type.Slave, ref errorHandler);
-                    Module9833_3.Set_Phase(240, ref errorHandler);
+                    Module9833_3.Set_Phase(120, ref errorHandler);
                 }
                 else if (masterNum == 3)
                 {

@@ -63,13 +63,13 @@ namespace Tests.ThreePhase
         }
 
         [Fact]
-        public void MasterTwoGivesPhases120And0And240()
+        public void MasterTwoGivesPhases240And0And120()
         {
             supply.Set_Master_Number(2, ref error);
             double[] phases = modules.Select(m => { m.Get_Phase(out double p, ref error); return p; }).ToArray();
             string[] roles = modules.Select(m => { m.Get_PhaseCtrl(out string r, ref error); return r.Trim(); }).ToArray();
             Assert.False(error.IsError, error.ErrorMessage);
-            Assert.Equal(new[] { 120.0, 0, 240 }, phases);
+            Assert.Equal(new[] { 240.0, 0, 120 }, phases);
             Assert.Equal(new[] { "Slave", "Master", "Slave" }, roles);
         }
 
