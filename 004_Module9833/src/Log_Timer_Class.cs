@@ -112,9 +112,9 @@ namespace Module_9833
                 Set_Key_Value(Section + "_Timer", "Enable", Timer_Enable.ToString(), path);
                 Set_Key_Value(Section + "_Timer", "Power_On_Time", Power_On_Time.ToString(), path);
             }
-            catch
+            catch (Exception ex)
             {
-
+                errorHandler.SetErrorData(true, 0, "Save params fail! " + ex.Message);
             }
 
         }

@@ -57,6 +57,7 @@ namespace Module_9833
             {
                 this.textBox_Path.Text = dlg.SelectedPath;
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -117,6 +118,7 @@ namespace Module_9833
 
             ErrorHandler error = new ErrorHandler();
             Log_Timer1.Save_Params(ref error);
+            error.ShowErrorMessage();
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -132,10 +132,9 @@ namespace Module_9833
                     try
                     {
                         this.RS_232C1.Disconnect(ref errorHandler);//断开连接
-                        // After a model mismatch RS_232C1 is null. Clear_Error and Clear_PhC_Error
-                        // report this case through the handler, while the other methods
-                        // dereference it directly.
-                        this.RS_232C1 = null;
+                        // After a model mismatch the link is a fresh, closed one, as after
+                        // construction, so Connect can be called again.
+                        this.RS_232C1 = new RS232_C.RS_232C();
                     }
                     catch { }
                     // The raw reply is appended so the device that actually answered shows up in
@@ -692,7 +691,7 @@ namespace Module_9833
                 }
                 else if (Current.Contains("SQUA") || Current.ToString() == "1\r\n")
                 {
-                    shape_Type = Shape_Type.SINE;
+                    shape_Type = Shape_Type.SQUARE;
                 }
                 else
                 {
@@ -746,7 +745,7 @@ namespace Module_9833
                 {
                     power_On_Status = Power_On_Status.OFF;
                 }
-                else if (Current.Contains("LIST") || Current.ToString() == "1\r\n")
+                else if (Current.Contains("LAST") || Current.ToString() == "1\r\n")
                 {
                     power_On_Status = Power_On_Status.LAST;
                 }
@@ -1003,7 +1002,7 @@ namespace Module_9833
                     double a = Convert.ToDouble(Current.TrimEnd("\r\n".ToCharArray()));
                     // The truncated value goes back into Current as text, so it is parsed a second
                     // time below in the current culture.
-                    Current = (Math.Floor(a * 10) / 10).ToString();
+                    Current = (Math.Floor((decimal)a * 10) / 10).ToString();
                 }
                 catch
                 { }
@@ -1044,7 +1043,7 @@ namespace Module_9833
                 try
                 {
                     double a = Convert.ToDouble(Current.TrimEnd("\r\n".ToCharArray()));
-                    Current = (Math.Floor(a * 100) / 100).ToString();
+                    Current = (Math.Floor((decimal)a * 100) / 100).ToString();
                 }
                 catch
                 { }
@@ -1083,7 +1082,7 @@ namespace Module_9833
                 try
                 {
                     double a = Convert.ToDouble(Current.TrimEnd("\r\n".ToCharArray()));
-                    Current = (Math.Floor(a * 100) / 100).ToString();
+                    Current = (Math.Floor((decimal)a * 100) / 100).ToString();
                 }
                 catch
                 { }
@@ -1122,7 +1121,7 @@ namespace Module_9833
                 try
                 {
                     double a = Convert.ToDouble(Current.TrimEnd("\r\n".ToCharArray()));
-                    Current = (Math.Floor(a * 100) / 100).ToString();
+                    Current = (Math.Floor((decimal)a * 100) / 100).ToString();
                 }
                 catch
                 { }
@@ -1161,7 +1160,7 @@ namespace Module_9833
                 try
                 {
                     double a = Convert.ToDouble(Current.TrimEnd("\r\n".ToCharArray()));
-                    Current = (Math.Floor(a * 100) / 100).ToString();
+                    Current = (Math.Floor((decimal)a * 100) / 100).ToString();
                 }
                 catch
                 { }
@@ -1429,7 +1428,7 @@ namespace Module_9833
         {
             if (errorHandlerIn.IsError)
                 return;
-            // This null check covers the state left after Connect rejected the model.
+            // This null check covers a module whose link was set to null.
             if (this.RS_232C1 == null)
             {
                 errorHandlerIn.SetErrorData(true, 0, "RS_232C1 is null.(Clear_Error)");
@@ -1445,7 +1444,7 @@ namespace Module_9833
         {
             if (errorHandlerIn.IsError)
                 return;
-            // This null check covers the same state left after a rejected connection.
+            // This null check covers the same case, a link set to null.
             if (this.RS_232C1 == null)
             {
                 errorHandlerIn.SetErrorData(true, 0, "RS_232C1 is null.(Clear_PhC_Error)");

@@ -19,7 +19,7 @@ namespace Module_9833
 
     public enum Shape_Choise { A, B }
 
-    public enum Shape_Type { SINE }
+    public enum Shape_Type { SINE, SQUARE }
 
     public enum Power_On_Status { OFF, LAST, USER }
 

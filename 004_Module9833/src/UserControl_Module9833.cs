@@ -68,7 +68,11 @@ namespace Module_9833
             ErrorHandler errhandle = new ErrorHandler();
             String text;
             Module9833_1.Read_Data(out text, ref errhandle);
-            textBox_Read.Text = text;
+            // On error the text box keeps its previous reading.
+            if (errhandle.IsError)
+                errhandle.ShowErrorMessage();
+            else
+                textBox_Read.Text = text;
         }
 
         private void button_Set_Frequency_Click(object sender, EventArgs e)

@@ -144,6 +144,19 @@ namespace Tests.Module9833
         }
 
         [Fact]
+        public void ShapeAndPowerOnKeywordsAreRead()
+        {
+            module.Write_Data("FUNC:SHAP:A SQUARE", ref error);
+            module.Get_Shape_A_Type(out Shape_Type shape, ref error);
+            module.Write_Data("SYST:POW LAST", ref error);
+            module.Get_Power_On_Status(out Power_On_Status powerOn, ref error);
+            module.Set_Shape_A_Type(Shape_Type.SINE, ref error);
+            Assert.False(error.IsError, error.ErrorMessage);
+            Assert.Equal("SQUARE", shape.ToString());
+            Assert.Equal(Power_On_Status.LAST, powerOn);
+        }
+
+        [Fact]
         public void RawWriteAndRead()
         {
             module.Write_Data("*IDN?", ref error);
@@ -156,6 +169,52 @@ namespace Tests.Module9833
 
     public class Module9833FaultTests
     {
+        [Fact]
+        public void AnotherModelIsRefusedAndTheModuleConnectsAgain()
+        {
+            string link = "/tmp/other-model-pty-" + Process.GetCurrentProcess().Id;
+            File.WriteAllText(link + ".sh", "while read l; do printf 'Other 9000\\r\\n'; done\n");
+            Process socat = Process.Start(new ProcessStartInfo("socat", "PTY,link=" + link + ",raw,echo=0 \"EXEC:sh " + link + ".sh\"") { UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 100 && !File.Exists(link); i++) Thread.Sleep(100);
+                var module = new Module9833();
+                var error = new ErrorHandler();
+                module.Connect(link, 19200, ref error);
+                Assert.StartsWith("The model is not 9833 or 9832. Other 9000", error.ErrorMessage);
+
+                error.RemoveError();
+                using (StandInUnit unit = StandInUnit.Start(serial: true))
+                {
+                    module.Connect(unit.SerialPortName, 19200, ref error);
+                    Assert.False(error.IsError, error.ErrorMessage);
+                    Assert.True(module.Is_Open());
+                    module.Disconnect(ref error);
+                }
+            }
+            finally
+            {
+                socat.Kill();
+                socat.WaitForExit();
+                File.Delete(link);
+                File.Delete(link + ".sh");
+            }
+        }
+
+        [Fact]
+        public void PanelReadWithoutAnswerShowsTheErrorAndKeepsTheText()
+        {
+            Tests.LANVAVO.Ui.Run(() =>
+            {
+                UserControl_Module9833 panel = new Module9833().UserControl_Module98331;
+                System.Windows.Forms.TextBox read = Tests.LANVAVO.Ui.Get<System.Windows.Forms.TextBox>(panel, "textBox_Read");
+                read.Text = "before";
+                Tests.LANVAVO.Ui.Click(panel, "button_Read_Click");
+                Assert.Equal("before", read.Text);
+                Assert.Single(Tests.LANVAVO.Ui.Boxes);
+            });
+        }
+
         [Fact]
         public void OverCurrentIsReadAsErrorThenCleared()
         {
