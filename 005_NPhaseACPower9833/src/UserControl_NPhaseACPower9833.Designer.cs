@@ -1204,6 +1204,7 @@ namespace N_Phase_AC_Power_9833
                             if (Power == Off_On.OFF && Is_Output_On == true)
                             {
                                 Errorhandler_Timer.SetErrorData(true, 0, NPhaseACPower9833_1.List_Master_Module9833[0].Com_Name + " output abnormal, please check the hardware.(Master)");
+                                Reading_BackgroundWorker = false;
                                 return;
                             }
 
@@ -1219,6 +1220,7 @@ namespace N_Phase_AC_Power_9833
                                 if (Power_Slave == Off_On.OFF && Is_Output_On == true)
                                 {
                                     Errorhandler_Timer.SetErrorData(true, 0, Module9833.Com_Name + " output abnormal, please check the hardware.(Slave)");
+                                    Reading_BackgroundWorker = false;
                                     return;
                                 }
 
@@ -1344,6 +1346,10 @@ namespace N_Phase_AC_Power_9833
         }
         private void BackgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // A stop that Disconnect asked for is no communication exception, and Disconnect has
+            // done the rest.
+            if (!Run_BackgroundWorker)
+                return;
             Set_Watch_Timer_Enable(false);
             ErrorHandler errorHandler = new ErrorHandler();
             NPhaseACPower9833_1.Disconnect(ref errorHandler);
@@ -1357,9 +1363,9 @@ namespace N_Phase_AC_Power_9833
             Reading_BackgroundWorker = false;
             Add_String_To_TextBox("The connection was interrupted.");
         }
-        private bool Run_BackgroundWorker = false;//判斷BackgroundWorker1是否在執行中
-        private bool Reading_BackgroundWorker = false;//判斷是否讀取數據時
-        private bool Cant_Reading_Flag = false;//判斷是否不該讀取數據
+        private volatile bool Run_BackgroundWorker = false;//判斷BackgroundWorker1是否在執行中
+        private volatile bool Reading_BackgroundWorker = false;//判斷是否讀取數據時
+        private volatile bool Cant_Reading_Flag = false;//判斷是否不該讀取數據
         private ErrorHandler Errorhandler_Timer = new ErrorHandler();
         private DateTime DateTime_3S = DateTime.Now;//判斷每3秒檢測錯誤寄存器
         #endregion
@@ -1595,6 +1601,8 @@ namespace N_Phase_AC_Power_9833
             ErrorHandler errorHandler = new ErrorHandler();
             Is_Output_On = false;
             Cant_Reading_Flag = true;
+            // A watch just started may be reading; a stopped one has let go already.
+            while (enable && Reading_BackgroundWorker) { }
             Is_Output_Off = true;
             NPhaseACPower9833_1.Set_Output_Off_All(ref errorHandler);
             Cant_Reading_Flag = false;
@@ -1994,7 +2002,8 @@ namespace N_Phase_AC_Power_9833
             }
             Cant_Reading_Flag = false;
             this.Enabled = true;
-            Set_Freq_To_All_Source();
+            if (!errorhandler.IsError)
+                Set_Freq_To_All_Source();
             if (errorhandler.IsError)
             {
                 Add_String_To_TextBox("Write frequency value failed.");
@@ -2050,7 +2059,15 @@ namespace N_Phase_AC_Power_9833
                     if (NPhaseACPower9833_1.Log_Timer1.Log_Path_Choise == Data_Path.User_Path)
                     {
                         Log_Path = NPhaseACPower9833_1.Log_Timer1.Log_Path;
-                        Directory.CreateDirectory(Log_Path);
+                        // A folder that cannot be made fails the file below, which reports it.
+                        try
+                        {
+                            Directory.CreateDirectory(Log_Path);
+                        }
+                        catch
+                        {
+
+                        }
                     }
                     else
                     {
@@ -2121,7 +2138,7 @@ namespace N_Phase_AC_Power_9833
             {
                 System.Windows.Forms.Application.DoEvents();
             }
-            Is_Output_On = true;
+            Is_Output_On = !errorhandler.IsError;
             this.Enabled = true;
         }
         private void button_OutputOff_Click(object sender, EventArgs e)

@@ -38,6 +38,7 @@ namespace Tests.LANVAVO
                 CommonLib.VISA = null;
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
             if (!thread.Join(TimeSpan.FromSeconds(120))) throw new TimeoutException("the UI thread hangs");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
