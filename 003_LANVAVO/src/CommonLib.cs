@@ -151,20 +151,21 @@ namespace LANVAVO
 
         /// <summary>
         /// Sends the fetch query twice; the returned value holds only the first reply, and the
-        /// second is parsed only to read its third field, so a reply with fewer than three fields
-        /// or a non-number throws.
+        /// second is parsed only to read its third field. A "Fail: " reply is parsed in neither
+        /// case, so a failed read leaves every reading at 0.
         /// </summary>
         public static PollingValue GetPollingValue(StringUtil.CultureType Type)
         {
             PollingValue PV = new PollingValue();
             PV.CType = Type;
-            PV.Data = CommonLib.ExecuteCommand(true, "FETC:ALL?").Trim();
+            string reply = CommonLib.ExecuteCommand(true, "FETC:ALL?").Trim();
+            if (!reply.StartsWith("Fail: ")) PV.Data = reply;
 
             String Value = string.Empty;
             double da;
             Value = CommonLib.ExecuteCommand(true, "FETC:ALL?").Trim();
             string[] strs = Value.Split(',');
-            da = double.Parse(strs[2]);
+            if (!Value.StartsWith("Fail: ")) da = double.Parse(strs[2]);
 
             return PV;
         }

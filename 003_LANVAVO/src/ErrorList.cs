@@ -71,13 +71,13 @@ namespace LANVAVO {
                     if ((UIntErrNumber & 0x00001000) == 0x00001000) clb0.SetItemChecked(12, true); else clb0.SetItemChecked(12, false);
                     if ((UIntErrNumber & 0x00002000) == 0x00002000) clb0.SetItemChecked(13, true); else clb0.SetItemChecked(13, false);
                     if ((UIntErrNumber & 0x00004000) == 0x00004000) clb0.SetItemChecked(14, true); else clb0.SetItemChecked(14, false);
-                    // Items 15 and 16 test multi-bit masks and are checked only when every bit of
-                    // the mask is set.
-                    if ((UIntErrNumber & 0x33180000) == 0x33180000) clb0.SetItemChecked(15, true); else clb0.SetItemChecked(15, false);
-                    if ((UIntErrNumber & 0x88E00000) == 0x88E00000) clb0.SetItemChecked(16, true); else clb0.SetItemChecked(16, false);
-                    // Item 17 is bit 18. Item 18 needs both bit 15 and bit 16.
+                    // Items 15 and 16 test multi-bit masks, one bit per cause, and are checked when
+                    // any bit of the mask is set.
+                    if ((UIntErrNumber & 0x33180000) != 0) clb0.SetItemChecked(15, true); else clb0.SetItemChecked(15, false);
+                    if ((UIntErrNumber & 0x88E00000) != 0) clb0.SetItemChecked(16, true); else clb0.SetItemChecked(16, false);
+                    // Item 17 is bit 18. Item 18 is bit 15 or bit 16, as for the masks above.
                     if ((UIntErrNumber & 0x00040000) == 0x00040000) clb0.SetItemChecked(17, true); else clb0.SetItemChecked(17, false);
-                    if ((UIntErrNumber & 0x00018000) == 0x00018000) clb0.SetItemChecked(18, true); else clb0.SetItemChecked(18, false);
+                    if ((UIntErrNumber & 0x00018000) != 0) clb0.SetItemChecked(18, true); else clb0.SetItemChecked(18, false);
                     
                 }
                 else

@@ -190,7 +190,6 @@ namespace LANVAVO
 
             if (rbClass2.Checked)
             {
-                lc.StepList.Add(new StepDetail { VACS = (double)nudVac.Value * 1, VACE = (double)nudVac.Value * 1.08, FREQS = (double)nudFreq.Value, FREQE = (double)nudFreq.Value, Period = (int)(dt20ms * 1000 * 5), StepCount = 5 });
                 for (int i = 0; i < 3; i++)
                 {
                     lst.Add(new ChartValue() { X = sec, Y = 108 });
@@ -354,8 +353,7 @@ namespace LANVAVO
 
             if (btnTrigger.Text == "ON")
             {
-                // Polling stops while the list is written. It resumes below only if the output
-                // display was off.
+                // Polling stops while the list is written and resumes below, with the output on.
                 t.Enabled = false;
                 blkTrigger.BackColor = Color.Lime;
                 btnTrigger.Text = "OFF";
@@ -376,8 +374,8 @@ namespace LANVAVO
                 {
                     blkOutput.BackColor = Color.Lime;
                     btnOutput.Text = "OFF";
-                    t.Enabled = true;
                 }
+                t.Enabled = true;
             }
             else
             {
@@ -512,6 +510,10 @@ namespace LANVAVO
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                t.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -17,6 +17,11 @@ namespace LANVAVO
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                t.Dispose();
+                t_Run.Dispose();
+            }
             base.Dispose(disposing);
         }
 

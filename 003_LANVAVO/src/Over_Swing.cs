@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -220,6 +221,7 @@ namespace LANVAVO
                 dCArray[2] = 8;
                 dTArray[2] = 180;
                 dCArray[4] = 5;
+                dTArray[4] = 0;
             }
             if (rbUserDefine.Checked)
             {
@@ -361,11 +363,12 @@ namespace LANVAVO
             }
             else if (nud.Name == nudFreq.Name)
             {
-                CommonLib.ExecuteCommand(false, "FREQ " + nudFreq.Value);
+                // The instrument reads and writes numbers with a dot, whatever the PC's culture.
+                CommonLib.ExecuteCommand(false, "FREQ " + nudFreq.Value.ToString(CultureInfo.InvariantCulture));
                 CommonLib.DelayTime(100);
                 // Writing the readback raises ValueChanged again only if it differs from what was
                 // sent, so an instrument that rounds costs one extra round trip.
-                nudFreq.Value = decimal.Parse(CommonLib.ExecuteCommand(true, "FREQ?").Trim());
+                nudFreq.Value = decimal.Parse(CommonLib.ExecuteCommand(true, "FREQ?").Trim(), CultureInfo.InvariantCulture);
             }
             
             
@@ -412,6 +415,7 @@ namespace LANVAVO
             wf.FormClosed += new FormClosedEventHandler(wf_FormClosed);
             // Blocks until SendProcess closes wf, about 2 s later (41 pauses of 50 ms).
             wf.ShowDialog();
+            wf.Dispose();
         }
 
         void SendProcess()

@@ -256,7 +256,8 @@ namespace LANVAVO
                 CommonLib.DelayTime(500);
 
                 // The UI switches to the on state only when the instrument confirms ON after the
-                // 500 ms wait. Otherwise the button, lamp and timers stay as they were.
+                // 500 ms wait. Otherwise the button and lamp stay as they were and status polling
+                // resumes.
                 if (CommonLib.ExecuteCommand(true, "OUTP?").Trim() == "ON")
                 {
                     this.rbChart1.Series[0].Points.Clear();
@@ -284,6 +285,10 @@ namespace LANVAVO
                     this.RecordDate = DateTime.Now;
                     this.FileDate = DateTime.Now;
                     this.LogCount = 0;
+                }
+                else
+                {
+                    this.tStatus.Start();
                 }
             }
             //Output關閉按鈕

@@ -17,6 +17,11 @@ namespace LANVAVO
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                t.Dispose();
+                t_Line.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -257,6 +257,7 @@ namespace LANVAVO
                 g.DrawLine(p3, StartC, EndC);
                 
                 g.Dispose(); 
+                p.Dispose(); p1.Dispose(); p2.Dispose(); p3.Dispose();
                 // 5 cycles at 50 Hz shows 100ms. An interval of 10 s shows 10000ms, one count
                 // shows 10100ms and the total shows 10.1s. Unlike the chart, these labels use the
                 // interval without the 10 s cap.
@@ -365,6 +366,8 @@ namespace LANVAVO
             if (btnTrigger.Text == "ON")
             {
                 t.Enabled = false;
+                // The run lasts Count times the steps written, counted from the cursor's start.
+                totalSec = count + (double)nudREPEAT.Value * lc.StepList.Sum(sd => sd.Period) / 1000;
                 blkTrigger.BackColor = Color.Lime;
                 btnTrigger.Text = "OFF";
 
@@ -381,10 +384,11 @@ namespace LANVAVO
 
                 if (btnOutput.Text == "ON")
                 {
+                    isOutput = true;
                     blkOutput.BackColor = Color.Lime;
                     btnOutput.Text = "OFF";
-                    t.Enabled = true;
                 }
+                t.Enabled = true;
             }
 
             else
@@ -743,8 +747,8 @@ namespace LANVAVO
                     lc.StepList.Clear();
                     string[] strs = File.ReadAllLines(ofd.FileName);
 
-                    // A parse error ends reading at that line and shows the message.
-                    // ReadFileUpdata still runs with whatever was read.
+                    // A parse error, or a file with fewer than two steps, ends reading and shows
+                    // the message.
                     try
                     {
                         for (int i = 0; i < strs.Length; i++)
@@ -779,6 +783,9 @@ namespace LANVAVO
                                 nudVac.Value = int.Parse(temp[10]);
                                 nudFreq.Value = int.Parse(temp[11]);
                                 nuTestLevleRatePercent.Value = int.Parse(temp[12]);
+                                // Those value changes rebuilt the steps from the controls; the
+                                // file's own steps follow.
+                                lc.StepList.Clear();
                             }
 
                             else
@@ -799,13 +806,12 @@ namespace LANVAVO
                                 lc.StepList.Add(sd);
                             }
                         }
+                        ReadFileUpdata();
                     }
                     catch (Exception ex)
                     {
                         CommonLib.ErrorMessage(ex.Message);
                     }
-
-                    ReadFileUpdata();
                 }
             }
         }
@@ -898,6 +904,8 @@ namespace LANVAVO
 
         private void ReadFileUpdata()   //Control mode가 저장이 되면됌. 
         {
+            // The file's steps, read before the control changes below rebuild the list.
+            List<StepDetail> steps = new List<StepDetail>(lc.StepList);
             if (ControlMode == 0)
             {
                 rbStandard.Checked = true;
@@ -917,8 +925,8 @@ namespace LANVAVO
 
             // StepList needs at least two entries here. The period is turned back into cycles, so
             // 100 ms at 50 Hz gives 100 / 20 = 5.
-            nudCycle.Value = (decimal)(lc.StepList[0].Period / (1 / lc.StepList[0].FREQS * 1000));
-            nudIntervalSec.Value = (decimal)(lc.StepList[1].Period / 1000.0);
+            nudCycle.Value = (decimal)(steps[0].Period / (1 / steps[0].FREQS * 1000));
+            nudIntervalSec.Value = (decimal)(steps[1].Period / 1000.0);
 
             DrawChart();
         }

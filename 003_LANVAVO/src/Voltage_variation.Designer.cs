@@ -10,6 +10,11 @@ namespace LANVAVO
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                t.Dispose();
+                t_Line.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -298,6 +298,8 @@ namespace LANVAVO
                 g.DrawString(tiValue, drawFont, drawBrush, drawPoint2);
 
                 g.Dispose();
+                b.Dispose(); mag.Dispose(); cor.Dispose(); org.Dispose(); aqu.Dispose(); ligray.Dispose();
+                drawFont.Dispose(); drawBrush.Dispose();
                 #endregion 
 
                 lbDipTime.Text = count + "ms";
@@ -360,6 +362,8 @@ namespace LANVAVO
             if (btnTrigger.Text == "ON")
             {
                 t.Enabled = false;
+                // The run lasts Count times the steps written, counted from the cursor's start.
+                totalSec = count + (double)nudREPEAT.Value * lc.StepList.Sum(sd => sd.Period) / 1000;
 
                 blkTrigger.BackColor = Color.Lime;
                 btnTrigger.Text = "OFF";
@@ -376,10 +380,11 @@ namespace LANVAVO
                 CommonLib.ExecuteCommand(false, "OUTP 1");
                 if (btnOutput.Text == "ON")
                 {
+                    isOutput = true;
                     blkOutput.BackColor = Color.Lime;
                     btnOutput.Text = "OFF";
-                    t.Enabled = true;
                 }
+                t.Enabled = true;
             }
             else
             {
@@ -627,9 +632,9 @@ namespace LANVAVO
             // cycles at 60 Hz (41.67 ms) becomes 41.
             AddStep(vac, vac_test, freq, (int)td_1, 200, 0);
 
-            AddStep(vac_test, vac_test, freq, (int)td_1, 200, 1);
+            AddStep(vac_test, vac_test, freq, (int)ts_1, 200, 1);
 
-            AddStep(vac_test, vac, freq, (int)td_1, 200, 2);
+            AddStep(vac_test, vac, freq, (int)ti_1, 200, 2);
 
             AddStep(vac, vac, freq, (int)(((double)nudIntervalSec.Value) * 1000), 200, 3);
 
@@ -725,6 +730,8 @@ namespace LANVAVO
                                 nudCycle_td.Value = (decimal)double.Parse(header[13]);
                                 nudCycle_ts.Value = (decimal)double.Parse(header[14]);
                                 nudCycle_ti.Value = (decimal)double.Parse(header[15]);
+                                // The file's own steps follow the ones those changes rebuilt.
+                                lc.StepList.Clear();
 
 
 
@@ -745,14 +752,14 @@ namespace LANVAVO
                                 lc.StepList.Add(sd);
                             }
                         }
+                        ReadFileUpdata();
                     }
                     catch (Exception ex)
                     {
-                        // After a parse error the message is shown, and the form still updates
-                        // from whatever was read before it.
+                        // A parse error, or a file with fewer than four steps, shows the message
+                        // and ends the update there.
                         CommonLib.ErrorMessage(ex.Message);
                     }
-                    ReadFileUpdata();
                 }
             }
         }
@@ -841,10 +848,12 @@ namespace LANVAVO
         }
 
         /// <summary>
-        /// Needs at least one step in the list, because StepList[0] is read.
+        /// Needs the four steps of a file in the list, because StepList[0] and [3] are read.
         /// </summary>
         private void ReadFileUpdata()
         {
+            // The file's steps, read before the control changes below rebuild the list.
+            List<StepDetail> steps = new List<StepDetail>(lc.StepList);
             if (ControlMode == 0)
             {
                 rbStandard.Checked = true;
@@ -855,13 +864,14 @@ namespace LANVAVO
                 rbUserDefined.Checked = true;
                 gbxUserDefined.Enabled = true;
             }
-            nudREPEAT.Value = (decimal)lc.Repeat;
+            // Repeat is stored one below the Count box, so one is added back.
+            nudREPEAT.Value = (decimal)lc.Repeat + 1;
 
             // Converts the first step's period back to cycles. For example, 100 ms at 50 Hz gives
             // 5.
-            nudCycle_td.Value = (decimal)((double)(lc.StepList[0].Period) / ((1 / lc.StepList[0].FREQS) * 1000));
+            nudCycle_td.Value = (decimal)((double)(steps[0].Period) / ((1 / steps[0].FREQS) * 1000));
 
-            nudIntervalSec.Value = (decimal)((double)(lc.StepList[0].Period) / 1000);
+            nudIntervalSec.Value = (decimal)((double)(steps[3].Period) / 1000);
 
             DrawChart();
         }

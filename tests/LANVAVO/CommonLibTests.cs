@@ -22,6 +22,9 @@ namespace Tests.LANVAVO
             try
             {
                 Assert.StartsWith("Fail: ", CommonLib.ExecuteCommand(true, "*IDN?"));
+                // Polling it reads zeros, in either culture.
+                Assert.Equal(0, CommonLib.GetPollingValue(StringUtil.CultureType.US).Vrms);
+                Assert.Equal(0, CommonLib.GetPollingValue(StringUtil.CultureType.DE).Output);
             }
             finally
             {

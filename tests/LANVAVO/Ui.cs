@@ -18,6 +18,8 @@ namespace Tests.LANVAVO
     static class Ui
     {
         public static readonly List<string> Boxes = new List<string>();
+        /// <summary>The file that the next file dialog opens.</summary>
+        public static string FileToOpen;
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
         public static void Run(Action body)
@@ -46,6 +48,13 @@ namespace Tests.LANVAVO
 
         static void CloseBoxes()
         {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
+            {
+                // Mono's file dialog: type the name and press its Open button.
+                var dialog = (FileDialog)f.GetType().GetField("owner", Any).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = FileToOpen;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            }
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
             {
                 FieldInfo text = f.GetType().GetField("msgbox_text", Any);
