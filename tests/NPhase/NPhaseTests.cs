@@ -99,17 +99,31 @@ namespace Tests.NPhase
             foreach (StandInUnit unit in units) unit.Dispose();
         }
 
-        /// <summary>Shows the panel and presses Scan.</summary>
-        void Connect()
+        /// <summary>
+        /// Shows the panel, presses Scan, runs the body, then Disconnect: the watch stopped by
+        /// Disconnect reports nothing, wherever Mono delivers its completion later.
+        /// </summary>
+        void Drive(Action body)
         {
-            // The watch reports to this thread, as under Application.Run.
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            panel = nPhase.UserControl_NPhaseACPower9833_1;
-            var form = new Form { Width = 1200, Height = 900 };
-            form.Controls.Add(panel);
-            form.Show();
-            Press("button_Connect");
-            Assert.True(Ui.Get<Button>(panel, "button_Disconnect").Enabled);
+            Ui.Run(() =>
+            {
+                // The watch reports through the Windows Forms context, as under Application.Run.
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                panel = nPhase.UserControl_NPhaseACPower9833_1;
+                var form = new Form { Width = 1200, Height = 900 };
+                form.Controls.Add(panel);
+                form.Show();
+                Press("button_Connect");
+                try
+                {
+                    Assert.True(Ui.Get<Button>(panel, "button_Disconnect").Enabled);
+                    body();
+                }
+                finally
+                {
+                    Press("button_Disconnect");
+                }
+            });
         }
 
         void Press(string button)
@@ -121,9 +135,8 @@ namespace Tests.NPhase
         [Fact]
         public void WatchStoppedByASourceOffLeavesTheButtonsWorking()
         {
-            Ui.Run(() =>
+            Drive(() =>
             {
-                Connect();
                 Press("button_OutputOn");
                 // The watch's 3 s check finds the slave off and stops with that error.
                 ErrorHandler watch = Ui.Get<ErrorHandler>(panel, "Errorhandler_Timer");
@@ -139,9 +152,8 @@ namespace Tests.NPhase
         [Fact]
         public void OutputOnThatFailsIsNotTakenAsOn()
         {
-            Ui.Run(() =>
+            Drive(() =>
             {
-                Connect();
                 var error = new ErrorHandler();
                 nPhase.List_Master_Module9833[0].Disconnect(ref error);
                 Press("button_OutputOn");
@@ -156,9 +168,8 @@ namespace Tests.NPhase
             string file = Path.GetTempFileName();
             try
             {
-                Ui.Run(() =>
+                Drive(() =>
                 {
-                    Connect();
                     nPhase.Log_Timer1.Log_Enable = true;
                     nPhase.Log_Timer1.Log_Path_Choise = Data_Path.User_Path;
                     nPhase.Log_Timer1.Log_Path = Path.Combine(file, "logs");
