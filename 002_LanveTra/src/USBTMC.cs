@@ -38,8 +38,8 @@ namespace LanveTra
             {
                 get
                 {
-                    string[] _sns = PNPDeviceID.Split('\\');
-                    return _sns[_sns.Length - 1];
+                    string[] parts = PNPDeviceID.Split('\\');
+                    return parts[parts.Length - 1];
                 }
             }
         }
@@ -49,7 +49,7 @@ namespace LanveTra
         /// </summary>
         public static PnPEntityInfo[] WhoUsbDevice(UInt16 VendorID, UInt16[] ProductID)
         {
-            List<PnPEntityInfo> what = new List<PnPEntityInfo>();
+            List<PnPEntityInfo> devices = new List<PnPEntityInfo>();
             // Only devices bound to the usbtmc service are listed.
             using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT PNPDeviceID FROM Win32_PnPEntity where Service = 'usbtmc'"))
             using (ManagementObjectCollection moc = searcher.Get())
@@ -70,23 +70,22 @@ namespace LanveTra
                     // Written as four uppercase hex digits, for example 0x0A1B.
                     info.VendorID = "0x" + vendorID.ToString("X").PadLeft(4, '0');
                     info.ProductID = "0x" + productID.ToString("X").PadLeft(4, '0');
-                    what.Add(info);
+                    devices.Add(info);
                 }
             }
             // Returns null rather than an empty array when nothing matches.
-            if (what.Count == 0) return null;
-            else return what.ToArray();
+            if (devices.Count == 0) return null;
+            else return devices.ToArray();
         }
 
-        private static bool Contain(UInt16[] ProductID, UInt16 id)
+        private static bool Contain(UInt16[] productIDs, UInt16 id)
         {
-            bool flag = false;
-            for (int i = 0; i < ProductID.Length; i++)
+            for (int i = 0; i < productIDs.Length; i++)
             {
-                if (ProductID[i] == id)
-                    return flag = true;
+                if (productIDs[i] == id)
+                    return true;
             }
-            return flag;
+            return false;
         }
 
         /// <summary>
@@ -94,7 +93,7 @@ namespace LanveTra
         /// </summary>
         public static PnPEntityInfo[] AllUSBTMCDevices()
         {
-            List<PnPEntityInfo> what = new List<PnPEntityInfo>();
+            List<PnPEntityInfo> devices = new List<PnPEntityInfo>();
             using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT PNPDeviceID FROM Win32_PnPEntity where Service = 'usbtmc'"))
             using (ManagementObjectCollection moc = searcher.Get())
             foreach (ManagementObject mo in moc)
@@ -109,12 +108,12 @@ namespace LanveTra
                     info.PNPDeviceID = PNPDeviceID;
                     info.VendorID = "0x" + vendorID.ToString("X").PadLeft(4, '0');
                     info.ProductID = "0x" + productID.ToString("X").PadLeft(4, '0');
-                    what.Add(info);
+                    devices.Add(info);
                 }
             }
             // Returns null rather than an empty array when no device is found.
-            if (what.Count == 0) return null;
-            else return what.ToArray();
+            if (devices.Count == 0) return null;
+            else return devices.ToArray();
         }
     }
 }
