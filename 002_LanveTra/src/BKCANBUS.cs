@@ -110,11 +110,11 @@ namespace LanveTra
             Reserved[1] = 0;
 
             //Starts CANBUS_Port operation 
-            int msg = (int)VCI_CAN_DotNET.VCI_SDK.VCI_Set_MOD_Ex(Reserved);
+            int setModStatus = VCI_CAN_DotNET.VCI_SDK.VCI_Set_MOD_Ex(Reserved);
             int result;
             // The port number is taken from the characters after the third, so "USB0" gives 0.
             // baudrate is in kbit/s: 500 becomes 500000.
-            result = (int)VCI_CAN_DotNET.VCI_SDK.VCI_OpenCAN_NoStruct(
+            result = VCI_CAN_DotNET.VCI_SDK.VCI_OpenCAN_NoStruct(
                                         (byte)Int32.Parse(portName.Substring(3)),     //USBx , where x=0,
                                         CANBUS_PC_ID,           //system ID
                                         (UInt32)(Convert.ToSingle(baudrate) * 1000),              //bit rate
@@ -124,7 +124,7 @@ namespace LanveTra
             if (result != 0) IDN = RetErrMsg(result);
             else
             {
-                result = (int)VCI_CAN_DotNET.VCI_SDK.VCI_Clr_RxMsgBuf(
+                result = VCI_CAN_DotNET.VCI_SDK.VCI_Clr_RxMsgBuf(
                         CANBUS_PC_ID);                 //system ID
 
                 if (result != 0)
@@ -138,7 +138,7 @@ namespace LanveTra
                 char[] ModVersion = new char[50];
                 char[] ModDate = new char[50];
 
-                result = (int)VCI_CAN_DotNET.VCI_SDK.VCI_Get_MODInfo_NoStruct(
+                result = VCI_CAN_DotNET.VCI_SDK.VCI_Get_MODInfo_NoStruct(
                                 ModName, ModVersion, ModDate);
                 if (result != 0)
                 {
@@ -158,7 +158,7 @@ namespace LanveTra
         /// </summary>
         public void Close()
         {
-            int result = (int)VCI_CAN_DotNET.VCI_SDK.VCI_CloseCAN(
+            int result = VCI_CAN_DotNET.VCI_SDK.VCI_CloseCAN(
                                     (byte)Int32.Parse(portName.Substring(3)));                //USBx , where x=0, 1, 2…
 
             if (result != 0)
@@ -205,29 +205,23 @@ namespace LanveTra
             }
             else if (data.ToUpper().StartsWith("AD?"))
             {
-                string[] tmp = data.Substring("AD?".Length).Split(',');
-                uint id = UInt32.Parse(tmp[0]);
-                List<byte> tempList = new List<byte> { Byte.Parse(tmp[1]) };
-                List<byte> list = tempList;
-                Write(1, 0, id << 18 | (uint)CMD.GetAD, list);
+                string[] fields = data.Substring("AD?".Length).Split(',');
+                uint id = UInt32.Parse(fields[0]);
+                Write(1, 0, id << 18 | (uint)CMD.GetAD, new List<byte> { Byte.Parse(fields[1]) });
             }
             else if (data.ToUpper().StartsWith("DO?"))
             {
-                string[] tmp = data.Substring("DO?".Length).Split(',');
-                uint id = UInt32.Parse(tmp[0]);
-                List<byte> tempList = new List<byte> { Byte.Parse(tmp[1]) };
-                List<byte> list = tempList;
-                Write(1, 0, id << 18 | (uint)CMD.GetDO, list);
+                string[] fields = data.Substring("DO?".Length).Split(',');
+                uint id = UInt32.Parse(fields[0]);
+                Write(1, 0, id << 18 | (uint)CMD.GetDO, new List<byte> { Byte.Parse(fields[1]) });
             }
             else if (data.ToUpper().StartsWith("DO"))
             {
                 // Skips "DO" and one separator character. "DO 5,1,0" gives node 5 and data bytes 1
                 // and 0.
-                string[] tmp = data.Substring(3).Split(',');
-                uint id = UInt32.Parse(tmp[0]);
-                List<byte> tempList = new List<byte> { Byte.Parse(tmp[1]), Byte.Parse(tmp[2]) };
-                List<byte> list = tempList;
-                Write(1, 0, id << 18 | (uint)CMD.SetDO, list);
+                string[] fields = data.Substring(3).Split(',');
+                uint id = UInt32.Parse(fields[0]);
+                Write(1, 0, id << 18 | (uint)CMD.SetDO, new List<byte> { Byte.Parse(fields[1]), Byte.Parse(fields[2]) });
             }
         }
 
