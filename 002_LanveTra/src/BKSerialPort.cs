@@ -214,13 +214,13 @@ namespace LanveTra
                     }
                     try
                     {
-                        int c = 0;
+                        int idlePolls = 0;
                         while (true)
                         {
                             if (sp.BytesToRead > 0)
                             {
                                 // Any new data resets the idle counter.
-                                c = 0;
+                                idlePolls = 0;
                                 int numBytes = sp.BytesToRead;
                                 byte[] recArr = new byte[numBytes];
                                 sp.Read(recArr, 0, numBytes);
@@ -233,19 +233,19 @@ namespace LanveTra
                                     // Text mode returns when the last byte is CR or LF and more
                                     // than two bytes have arrived. Otherwise it returns after 500
                                     // idle 1 ms polls.
-                                    byte tmpEndChar = receivedList[receivedList.Count - 1];
+                                    byte lastByte = receivedList[receivedList.Count - 1];
 
-                                    if ((tmpEndChar == '\r' || tmpEndChar == '\n') && receivedList.Count > 2)
+                                    if ((lastByte == '\r' || lastByte == '\n') && receivedList.Count > 2)
                                     {
                                         return receivedList.ToArray();
                                     }
 
-                                    if ((++c) == 500) { return receivedList.ToArray(); }
+                                    if ((++idlePolls) == 500) { return receivedList.ToArray(); }
                                 }
                                 else
                                 {
                                     // Binary mode returns after 5 idle polls of about 1 ms each.
-                                    if ((++c) == 5) { return receivedList.ToArray(); }
+                                    if ((++idlePolls) == 5) { return receivedList.ToArray(); }
                                 }
 
                                 System.Threading.Thread.Sleep(1);
