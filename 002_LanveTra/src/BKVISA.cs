@@ -103,10 +103,10 @@ namespace LanveTra
         /// </summary>
         public void WriteString(string data)
         {
-            int count = 0, status = 0;
+            int count;
             byte[] dataByte = Encoding.ASCII.GetBytes(data);
 
-            status = visa32.viWrite(vi, dataByte, dataByte.Length, out count);
+            int status = visa32.viWrite(vi, dataByte, dataByte.Length, out count);
             if (status != 0)
                 throw new Exception("VISA Error: Send fail.");
         }
@@ -116,9 +116,9 @@ namespace LanveTra
         /// </summary>
         public string ReadString()
         {
-            int count = 0, status = 0;
+            int count;
             byte[] readData = new byte[ReceiveLen];
-            status = visa32.viRead(vi, readData, ReceiveLen, out count);
+            int status = visa32.viRead(vi, readData, ReceiveLen, out count);
             if (status != 0)
                 throw new Exception("VISA Error: Read fail.");
             // Trims the unused zero bytes at the end of the fixed-size buffer.
