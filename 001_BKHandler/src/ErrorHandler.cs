@@ -59,12 +59,12 @@ namespace BKHandler
             // With no warnings, no box is shown; otherwise each warning ends with CRLF, so two
             // warnings give "a\r\nb\r\n".
             if (WarningMessage.Count == 0) return;
-            string s = "";
-            foreach (string ss in WarningMessage)
+            string text = "";
+            foreach (string warning in WarningMessage)
             {
-                s += ss + "\r\n";
+                text += warning + "\r\n";
             }
-            MessageBox.Show(s, "Warning");
+            MessageBox.Show(text, "Warning");
         }
 
         public void SetErrorData(bool isError, int ErrorCode, string errorMessage)

@@ -54,10 +54,10 @@ namespace LanveTra
             string[] csv = s.Split(',');
             if (Type == CultureType.DE)
             {
-                foreach (string h in csv)
+                foreach (string field in csv)
                 {
-                    int id = Array.IndexOf(csv, h);
-                    csv[id] = h.Replace(".", ",");
+                    int index = Array.IndexOf(csv, field);
+                    csv[index] = field.Replace(".", ",");
                 }
             }
             return csv;
