@@ -41,7 +41,7 @@ namespace LANVAVO
             // The receive length is reset to 256 only after a successful read, so a failed read or
             // a write-only call leaves the custom length in place.
             VISA.SetReceiveDataLen(dataLen);
-            string str = string.Empty;
+            string reply = string.Empty;
 
             try
             {
@@ -58,7 +58,7 @@ namespace LANVAVO
                 {
                     // Short pause between write and read to give the instrument time to answer.
                     Thread.Sleep(10);
-                    str = VISA.ReadString();
+                    reply = VISA.ReadString();
                     VISA.SetReceiveDataLen(256);
                 }
                 catch (Exception ex)
@@ -67,7 +67,7 @@ namespace LANVAVO
                 }
             }
 
-            return str.Trim();
+            return reply.Trim();
         }
 
         public static void ErrorMessage(string s)
@@ -161,11 +161,10 @@ namespace LANVAVO
             string reply = CommonLib.ExecuteCommand(true, "FETC:ALL?").Trim();
             if (!reply.StartsWith("Fail: ")) PV.Data = reply;
 
-            String Value = string.Empty;
-            double da;
-            Value = CommonLib.ExecuteCommand(true, "FETC:ALL?").Trim();
-            string[] strs = Value.Split(',');
-            if (!Value.StartsWith("Fail: ")) da = double.Parse(strs[2]);
+            double freq;
+            string secondReply = CommonLib.ExecuteCommand(true, "FETC:ALL?").Trim();
+            string[] fields = secondReply.Split(',');
+            if (!secondReply.StartsWith("Fail: ")) freq = double.Parse(fields[2]);
 
             return PV;
         }
@@ -237,7 +236,7 @@ namespace LANVAVO
 
                 // With amp 50 the sine is doubled before clipping, so most of each half cycle sits
                 // at the limit; amp 0 divides by zero and every sample becomes infinite or NaN.
-                double v3 = Math.Sin(MathClass.PI2 / Resolution * i) / ((double)amp / 100d);
+                double v3 = Math.Sin(MathClass.PI2 / Resolution * i) / (amp / 100d);
                 if (v3 > 1)
                     v3 = 1;
                 else if (v3 < -1)
@@ -255,7 +254,7 @@ namespace LANVAVO
             double TValue = 1 / CommonLib.DUT.FreqMin / Resolution;
             for (int i = 0; i < rlist.Length; i++)
             {
-                double v1 = (Math.Sin(MathClass.PI2 * frequency * i * TValue + (shiftTheta) * Math.PI / 180)) / ((double)amp / 100d);
+                double v1 = (Math.Sin(MathClass.PI2 * frequency * i * TValue + (shiftTheta) * Math.PI / 180)) / (amp / 100d);
                 if (v1 > 1)
                     v1 = 1;
                 else if (v1 < -1)
@@ -288,16 +287,16 @@ namespace LANVAVO
             double TValue = 1 / CommonLib.DUT.FreqMin / Resolution;
             for (int i = 0; i < rlist.Length; i++)
             {
-                double v1 = (Math.Sin(MathClass.PI2 * frequency * i * TValue + (shiftTheta) * Math.PI / 180)) / ((double)amp / 100d);
+                double v1 = (Math.Sin(MathClass.PI2 * frequency * i * TValue + (shiftTheta) * Math.PI / 180)) / (amp / 100d);
                 double v2 = (Math.Sin(MathClass.PI2 * frequency * i * TValue + (shiftTheta) * Math.PI / 180));
 
                 // The test uses the scaled value v1 but assigns to the unscaled v2: when the sine
                 // exceeds amp/100 the output is held at amp/100 of peak. With amp 80 the peak is
                 // cut to 0.8 times Vpeak.
                 if (v1 > 1)
-                    v2 = (double)amp / 100d;
+                    v2 = amp / 100d;
                 else if (v1 < -1)
-                    v2 = -((double)amp / 100d);
+                    v2 = -(amp / 100d);
 
                 // The square root of v2 squared is the magnitude; the sign is restored by the
                 // branch.
@@ -319,26 +318,25 @@ namespace LANVAVO
         public static double CalculatorCSINVrmsICE(double frequency, double amplitude, double amp)
         {
             int Resolution = 1024;
-            double v1 = 0, v2 = 0; ;
+            double sumSquares = 0;
             double Vpeak = amplitude * Math.Sqrt(2); //Vrms to peak voltage
             for (int i = 0; i < Resolution; i++)
             {
-                double va1 = (Math.Sin(MathClass.PI2 / Resolution * i)) / ((double)amp / 100d);
+                double va1 = (Math.Sin(MathClass.PI2 / Resolution * i)) / (amp / 100d);
                 double va2 = (Math.Sin(MathClass.PI2 / Resolution * i));
 
                 if (va1 > 1)
-                    va2 = (double)amp / 100d;
+                    va2 = amp / 100d;
                 else if (va1 < -1)
-                    va2 = -((double)amp / 100d);
+                    va2 = -(amp / 100d);
 
                 // Sums squared instantaneous voltages; dividing by Resolution and taking the root
                 // gives RMS. With amp 100 or more no clipping occurs and the result equals
                 // amplitude.
-                v1 = v1 + (va2 * Vpeak * (va2 * Vpeak));
+                sumSquares = sumSquares + (va2 * Vpeak * (va2 * Vpeak));
             }
-            v2 = Math.Sqrt(v1 / Resolution);
 
-            return v2;
+            return Math.Sqrt(sumSquares / Resolution);
         }
 
         /// <summary>
@@ -422,11 +420,10 @@ namespace LANVAVO
 
             if (type == LIST_OUTPUT_TYPE.TIME)
             {
-                double l1000 = 1000;
-                double dltFreq = (freqe - freqs) / (period / l1000);
+                double dltFreq = (freqe - freqs) / (period / 1000);
                 for (int i = 0; i < rlist.Length; i++)
                 {
-                    double ct = (period / l1000 / Resolution) * i;
+                    double ct = (period / 1000 / Resolution) * i;
                     rlist[i] = (acs + dltAmp * i) * Math.Sqrt(2) * (Math.Sin(MathClass.PI2 * (freqs * ct + 0.5 * dltFreq * ct * ct) + AngleShift)) + (dcs + dltdc * i);
                     // Only the final point, index Resolution, sets AngleEnd; it is left unwrapped
                     // and can grow beyond 2 pi.
@@ -630,7 +627,7 @@ namespace LANVAVO
                 double periodc = dtime / period;
                 double tA1 = (periodc - Math.Truncate(periodc)) * period;
                 double tA2 = 360 / period * tA1;
-                theta = theta + (tA2 / 360) * 2 * Math.PI;
+                theta = theta + (tA2 / 360) * MathClass.PI2;
                 f = f + df;
             }
             return theta;
@@ -649,14 +646,14 @@ namespace LANVAVO
                 double periodc = dtime / period;
                 double tA1 = (periodc - Math.Truncate(periodc)) * period;
                 double tA2 = 360 / period * tA1;
-                theta = theta + (tA2 / 360) * 2 * Math.PI;
+                theta = theta + (tA2 / 360) * MathClass.PI2;
                 f = f + df;
             }
             return theta;
         }
         public static double CalculatorDegreeToRadian(double theta)
         {
-            theta = (theta / 360) * 2 * Math.PI;
+            theta = (theta / 360) * MathClass.PI2;
             return theta;
         }
         /// <summary>
