@@ -48,11 +48,9 @@ namespace LANVAVO {
 		private void ScanUSBTMC() {
 			LanveTra.USBTMC.PnPEntityInfo[] devlist = LanveTra.USBTMC.AllUSBTMCDevices();
 			if (devlist == null) return;
-			string str = String.Empty;
 			for (int i = 0; i < devlist.Length; i++) {
 				// Builds a resource string of the form USB0::vendor::product::serial::INSTR.
-				str = "USB0::" + devlist[i].VendorID + "::" + devlist[i].ProductID + "::" + devlist[i].SN + "::INSTR";
-				cbUSB.Items.Add(str);
+				cbUSB.Items.Add("USB0::" + devlist[i].VendorID + "::" + devlist[i].ProductID + "::" + devlist[i].SN + "::INSTR");
 			}
 			if (cbUSB.Items.Count > 0) cbUSB.SelectedIndex = 0;
 		}

@@ -39,15 +39,15 @@ namespace LANVAVO {
             ErrorList_Updatedata();
         }
         private void  ErrorList_Updatedata() {
-            string Error = CommonLib.ExecuteCommand(true, "SYStem:ERRor?");
+            string reply = CommonLib.ExecuteCommand(true, "SYStem:ERRor?");
 
 
             // A reply containing "Fail:" leaves the label and the checks as they were.
-            if (!Error.Contains("Fail:"))
+            if (!reply.Contains("Fail:"))
             {
                 // The register is taken from the third comma-separated field as hex after an 'x'.
                 // For example, "0x00000005" gives 5 and checks items 0 and 2.
-                string[] data = Error.Trim().Split(',');
+                string[] data = reply.Trim().Split(',');
                 if (data.Length >= 3)
                 {
                     lbErrorNumber.Text = data[2];
