@@ -156,7 +156,7 @@ namespace LANVAVO
             ScanError(null, null);
             
             PollingValue pv = CommonLib.GetPollingValue(UICultureType); //收回來的值放到PollingValue這個指標
-            string str = "";
+            string logLine = "";
             if (pv.Output == 0)//沒有開啟輸出
             {
                 // t runs only while the button reads "OFF", so this call takes the off branch. It
@@ -186,11 +186,11 @@ namespace LANVAVO
                             cht.Series[0].Points.Add(val); //增加新的點
 
                             //記錄日誌
-                            str += cb.Text + "," + val.ToString("F4") + ",";
+                            logLine += cb.Text + "," + val.ToString("F4") + ",";
                         }
                         else
                         {
-                            str += cb.Text + ",NULL,";
+                            logLine += cb.Text + ",NULL,";
                         }
                     }
 
@@ -199,7 +199,7 @@ namespace LANVAVO
                     // "Vrms,230.0000,Empty,NULL,Freq,50.0000,<time>\n".
                     if (i == 3)
                     {
-                        str += DateTime.Now.ToString() + "\n"; //儲存資料
+                        logLine += DateTime.Now.ToString() + "\n"; //儲存資料
                        
                         if (cbLOG.Text != "No Log Data")
                         {
@@ -212,7 +212,7 @@ namespace LANVAVO
                             if (DateTime.Now > newDate.AddSeconds(Convert.ToUInt32(cbLOG.Text.Split(' ')[0])))
                             {
                                 this.LogCount += 1;
-                                this.FileDate = Library.Record(this.FileDate, str, 4000, LogCount); //將資料存進去
+                                this.FileDate = Library.Record(this.FileDate, logLine, 4000, LogCount); //將資料存進去
                                 this.RecordDate = DateTime.Now;
                             }
 
@@ -316,9 +316,7 @@ namespace LANVAVO
                 //exter
                 if (this.cbLOG.Text != "No Log Data" && !this.cbLOG.Enabled)
                 {
-                    string str = Directory.GetCurrentDirectory();
-                    string srtT = "Log File Directory";
-                    MessageBox.Show(str, srtT, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(Directory.GetCurrentDirectory(), "Log File Directory", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 this.cbLOG.Enabled = true;
             }
