@@ -175,10 +175,10 @@ namespace LANVAVO
             // pulses. Class 3 swings ±12%, then 90% with 102% pulses and 110% with 98% pulses.
             List<ChartValue> lst = new List<ChartValue>();
             double sec = 0;
-            // One mains cycle in seconds, despite the name. Ramp steps last five cycles: at 50 Hz
+            // One mains cycle in seconds. Ramp steps last five cycles: at 50 Hz
             // that is 0.02 × 5 × 1000 = 100 ms; at 60 Hz it is 83.33, which the int cast truncates
             // to 83 ms.
-            double dt20ms = 1.0 / (double)nudFreq.Value;
+            double cycleSec = 1.0 / (double)nudFreq.Value;
             double p1m = 60;
             double vm = (double)nudVac.Value;
             double fm = (double)nudFreq.Value;
@@ -196,42 +196,42 @@ namespace LANVAVO
                     // Chart time advances by the 2.2 s hold plus the five-cycle ramp, so 2.3 s per
                     // level at 50 Hz. This keeps the plotted seconds in line with the Period
                     // values written to the instrument.
-                    lst.Add(new ChartValue() { X = (sec += 2.2 + dt20ms * 5), Y = 100 });
-                    lst.Add(new ChartValue() { X = (sec += 2.2 + dt20ms * 5), Y = 92 });
+                    lst.Add(new ChartValue() { X = (sec += 2.2 + cycleSec * 5), Y = 100 });
+                    lst.Add(new ChartValue() { X = (sec += 2.2 + cycleSec * 5), Y = 92 });
 
-                    AddStep(vm, vm * 1.08, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm, vm * 1.08, fm, (int)(cycleSec * 5 * 1000), 5);
                     AddStep(vm * 1.08, vm * 1.08, fm, 2200, 1);
-                    AddStep(vm * 1.08, vm, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm * 1.08, vm, fm, (int)(cycleSec * 5 * 1000), 5);
                     AddStep(vm, vm, fm, 2200, 1);
-                    AddStep(vm, vm * 0.92, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm, vm * 0.92, fm, (int)(cycleSec * 5 * 1000), 5);
                     AddStep(vm * 0.92, vm * 0.92, fm, 2200, 1);
-                    AddStep(vm * 0.92, vm, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm * 0.92, vm, fm, (int)(cycleSec * 5 * 1000), 5);
                     if (i != 2)
                     {
-                        lst.Add(new ChartValue() { X = (sec += 2.2 + dt20ms * 5), Y = 100 });
-                        sec += 2.2 + dt20ms * 5;
+                        lst.Add(new ChartValue() { X = (sec += 2.2 + cycleSec * 5), Y = 100 });
+                        sec += 2.2 + cycleSec * 5;
                         AddStep(vm, vm, fm, 2200, 1);
                     }
                 }
-                lst.Add(new ChartValue() { X = (sec += 2.2 + dt20ms * 5), Y = 100 });
+                lst.Add(new ChartValue() { X = (sec += 2.2 + cycleSec * 5), Y = 100 });
                 // p1m is the 60 s hold, which matches the 60000 ms hold steps.
                 lst.Add(new ChartValue() { X = (sec += p1m), Y = 90 });
                 sec += p1m;
 
                 AddStep(vm, vm, fm, 60000, 1);
-                AddStep(vm, vm * 0.9, fm, (int)(dt20ms * 5 * 1000), 5);
+                AddStep(vm, vm * 0.9, fm, (int)(cycleSec * 5 * 1000), 5);
                 AddStep(vm * 0.9, vm * 0.9, fm, 60000, 1);
 
                 for (int i = 0; i < 3; i++)
                 {
                     lst.Add(new ChartValue() { X = sec, Y = 98 });
-                    sec += 2.2 + dt20ms * 5;
+                    sec += 2.2 + cycleSec * 5;
                     lst.Add(new ChartValue() { X = sec, Y = 90 });
-                    sec += 2.2 + dt20ms * 5;
+                    sec += 2.2 + cycleSec * 5;
 
-                    AddStep(vm * 0.9, vm * 0.98, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm * 0.9, vm * 0.98, fm, (int)(cycleSec * 5 * 1000), 5);
                     AddStep(vm * 0.98, vm * 0.98, fm, 2200, 1);
-                    AddStep(vm * 0.98, vm * 0.9, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm * 0.98, vm * 0.9, fm, (int)(cycleSec * 5 * 1000), 5);
                     AddStep(vm * 0.9, vm * 0.9, fm, 2200, 1);
                 }
 
@@ -240,19 +240,19 @@ namespace LANVAVO
                 sec += p1m;
 
                 AddStep(vm, vm, fm, 60000, 1);
-                AddStep(vm, vm * 1.1, fm, (int)(dt20ms * 5 * 1000), 5);
+                AddStep(vm, vm * 1.1, fm, (int)(cycleSec * 5 * 1000), 5);
                 AddStep(vm * 1.1, vm * 1.1, fm, 60000, 1);
 
                 for (int i = 0; i < 3; i++)
                 {
                     lst.Add(new ChartValue() { X = sec, Y = 102 });
-                    sec += 2.2 + dt20ms * 5;
+                    sec += 2.2 + cycleSec * 5;
                     lst.Add(new ChartValue() { X = sec, Y = 110 });
-                    sec += 2.2 + dt20ms * 5;
+                    sec += 2.2 + cycleSec * 5;
 
-                    AddStep(vm * 1.1, vm * 1.02, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm * 1.1, vm * 1.02, fm, (int)(cycleSec * 5 * 1000), 5);
                     AddStep(vm * 1.02, vm * 1.02, fm, 2200, 1);
-                    AddStep(vm * 1.02, vm * 1.1, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm * 1.02, vm * 1.1, fm, (int)(cycleSec * 5 * 1000), 5);
                     AddStep(vm * 1.1, vm * 1.1, fm, 2200, 1);
                 }
             }
@@ -261,43 +261,43 @@ namespace LANVAVO
                 for (int i = 0; i < 3; i++)
                 {
                     lst.Add(new ChartValue() { X = sec, Y = 112 });
-                    lst.Add(new ChartValue() { X = (sec += 2.2 + dt20ms * 5), Y = 100 });
-                    lst.Add(new ChartValue() { X = (sec += 2.2 + dt20ms * 5), Y = 88 });
+                    lst.Add(new ChartValue() { X = (sec += 2.2 + cycleSec * 5), Y = 100 });
+                    lst.Add(new ChartValue() { X = (sec += 2.2 + cycleSec * 5), Y = 88 });
 
-                    AddStep(vm, vm * 1.12, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm, vm * 1.12, fm, (int)(cycleSec * 5 * 1000), 5);
                     AddStep(vm * 1.12, vm * 1.12, fm, 2200, 1);
-                    AddStep(vm * 1.12, vm, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm * 1.12, vm, fm, (int)(cycleSec * 5 * 1000), 5);
                     AddStep(vm, vm, fm, 2200, 1);
-                    AddStep(vm, vm * 0.88, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm, vm * 0.88, fm, (int)(cycleSec * 5 * 1000), 5);
                     AddStep(vm * 0.88, vm * 0.88, fm, 2200, 1);
-                    AddStep(vm * 0.88, vm, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm * 0.88, vm, fm, (int)(cycleSec * 5 * 1000), 5);
 
                     if (i != 2)
                     {
-                        lst.Add(new ChartValue() { X = (sec += 2.2 + dt20ms * 5), Y = 100 });
-                        sec += 2.2 + dt20ms * 5;
+                        lst.Add(new ChartValue() { X = (sec += 2.2 + cycleSec * 5), Y = 100 });
+                        sec += 2.2 + cycleSec * 5;
 
                         AddStep(vm, vm, fm, 2200, 1);
                     }
                 }
-                lst.Add(new ChartValue() { X = (sec += 2.2 + dt20ms * 5), Y = 100 });
+                lst.Add(new ChartValue() { X = (sec += 2.2 + cycleSec * 5), Y = 100 });
                 lst.Add(new ChartValue() { X = (sec += p1m), Y = 90 });
                 sec += p1m;
 
                 AddStep(vm, vm, fm, 60000, 1);
-                AddStep(vm, vm * 0.9, fm, (int)(dt20ms * 5 * 1000), 5);
+                AddStep(vm, vm * 0.9, fm, (int)(cycleSec * 5 * 1000), 5);
                 AddStep(vm * 0.9, vm * 0.9, fm, 60000, 1);
 
                 for (int i = 0; i < 3; i++)
                 {
                     lst.Add(new ChartValue() { X = sec, Y = 102 });
-                    sec += 2.2 + dt20ms * 5;
+                    sec += 2.2 + cycleSec * 5;
                     lst.Add(new ChartValue() { X = sec, Y = 90 });
-                    sec += 2.2 + dt20ms * 5;
+                    sec += 2.2 + cycleSec * 5;
 
-                    AddStep(vm * 0.9, vm * 1.02, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm * 0.9, vm * 1.02, fm, (int)(cycleSec * 5 * 1000), 5);
                     AddStep(vm * 1.02, vm * 1.02, fm, 2200, 1);
-                    AddStep(vm * 1.02, vm * 0.9, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm * 1.02, vm * 0.9, fm, (int)(cycleSec * 5 * 1000), 5);
                     AddStep(vm * 0.9, vm * 0.9, fm, 2200, 1);
                 }
 
@@ -306,19 +306,19 @@ namespace LANVAVO
                 sec += p1m;
 
                 AddStep(vm, vm, fm, 60000, 1);
-                AddStep(vm, vm * 1.1, fm, (int)(dt20ms * 5 * 1000), 5);
+                AddStep(vm, vm * 1.1, fm, (int)(cycleSec * 5 * 1000), 5);
                 AddStep(vm * 1.1, vm * 1.1, fm, 60000, 1);
 
                 for (int i = 0; i < 3; i++)
                 {
                     lst.Add(new ChartValue() { X = sec, Y = 98 });
-                    sec += 2.2 + dt20ms * 5;
+                    sec += 2.2 + cycleSec * 5;
                     lst.Add(new ChartValue() { X = sec, Y = 110 });
-                    sec += 2.2 + dt20ms * 5;
+                    sec += 2.2 + cycleSec * 5;
 
-                    AddStep(vm * 1.1, vm * 0.98, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm * 1.1, vm * 0.98, fm, (int)(cycleSec * 5 * 1000), 5);
                     AddStep(vm * 0.98, vm * 0.98, fm, 2200, 1);
-                    AddStep(vm * 0.98, vm * 1.1, fm, (int)(dt20ms * 5 * 1000), 5);
+                    AddStep(vm * 0.98, vm * 1.1, fm, (int)(cycleSec * 5 * 1000), 5);
                     AddStep(vm * 1.1, vm * 1.1, fm, 2200, 1);
                 }
             }
@@ -328,7 +328,7 @@ namespace LANVAVO
             lst.Add(new ChartValue() { X = sec, Y = 100 });
 
             // Both classes end at 110%, so the closing ramp always starts from vm × 1.1.
-            AddStep(vm * 1.1, vm, fm, (int)(dt20ms * 5 * 1000), 5);
+            AddStep(vm * 1.1, vm, fm, (int)(cycleSec * 5 * 1000), 5);
             AddStep(vm, vm, fm, 60000, 1);
 
             // t_Tick compares the cursor against this total to end the run display.
