@@ -632,35 +632,35 @@ namespace LANVAVO
         /// </summary>
         private void DrawChart()
         {
-            double firstVoltage;            //첫째 구간  Voltage 값
-            double secondVoltage;           //둘째 구간  Voltag값
-            double secondVoltageCalculate;  //둘째구간 사용자 정의 Level 대한 Voltage 값 
-            double firstFrequency;          //첫째 구간  Freq 값
-            double firstPeriod;             //첫째 구간  Time 값
-            double secondPeriod;            //둘재 구간  Time 값
-            double firstPhase;              //첫째 구간  Phase 값
+            double nominalVoltage;          //기준 Voltage 값 (Interval 구간)
+            double dipVoltage;              //Dip 구간  Voltage 값
+            double dcVoltage;               //DC Voltage 값 (0)
+            double frequency;               //Freq 값
+            double dipPeriod;               //Dip 구간  Time 값
+            double intervalPeriod;          //Interval 구간  Time 값
+            double phase;                   //구간 시작 Phase 값
 
-            firstPhase = CommonLib.CalculatorDegreeToRadian((double)nudPhase.Value);
-            double SamplingRatePoint = 10000;
+            phase = CommonLib.CalculatorDegreeToRadian((double)nudPhase.Value);
+            int SamplingRatePoint = 10000;
 
-            firstVoltage = (double)nudVac.Value;
+            nominalVoltage = (double)nudVac.Value;
             // The dip level is the nominal voltage times the rate: 110 V at 80 % gives 88 V. The
             // percent is divided as a decimal before the conversion to double.
-            secondVoltage = (double)nudVac.Value * (double)(nuTestLevleRatePercent.Value / 100);
-            secondVoltageCalculate = 0;
+            dipVoltage = (double)nudVac.Value * (double)(nuTestLevleRatePercent.Value / 100);
+            dcVoltage = 0;
 
-            firstFrequency = (double)nudFreq.Value;
+            frequency = (double)nudFreq.Value;
 
             // Cycles are converted to milliseconds: 5 cycles at 50 Hz gives 5 × 20 = 100 ms.
-            firstPeriod = (double)nudCycle.Value * ((1 / firstFrequency) * 1000);
+            dipPeriod = (double)nudCycle.Value * ((1 / frequency) * 1000);
             
             // The interval is capped at 10000 ms. The capped value is both drawn and stored in
             // step 1, so 25 s goes to the instrument as 10000 ms.
             if(nudIntervalSec.Value > 10)
             {
-                secondPeriod = 10000;
+                intervalPeriod = 10000;
             }
-            else secondPeriod = (double)nudIntervalSec.Value * 1000;
+            else intervalPeriod = (double)nudIntervalSec.Value * 1000;
                    
 
             // The step list is rebuilt from the controls on every redraw, so any value change
@@ -669,18 +669,17 @@ namespace LANVAVO
             data.Clear();
 
             // The preview starts with 10000 zero samples, drawn as a flat line before the dip.
-            double[] d = new double[10000];
-            data.AddRange(d);
+            data.AddRange(new double[10000]);
             // Step 0 is the dip at the reduced level and step 1 is the return to nominal voltage.
             // WriteProcess sends only these two. The period is truncated to whole milliseconds:
             // 2.5 cycles at 60 Hz is 41.67 ms and is stored as 41.
-            AddStep(secondVoltage, secondVoltage, firstFrequency, (int)firstPeriod, 2, 0);
+            AddStep(dipVoltage, dipVoltage, frequency, (int)dipPeriod, 2, 0);
             // The phase handed back through out becomes the start phase of the next segment, so
             // the second call starts from where the first one left off.
-            data.AddRange(CommonLib.CalculatorListWaveResolution(LIST_OUTPUT_TYPE.TIME, secondVoltage, secondVoltage, secondVoltageCalculate, secondVoltageCalculate, firstFrequency, firstFrequency, firstPeriod, out firstPhase, firstPhase, Convert.ToInt32(SamplingRatePoint)).ToList());
+            data.AddRange(CommonLib.CalculatorListWaveResolution(LIST_OUTPUT_TYPE.TIME, dipVoltage, dipVoltage, dcVoltage, dcVoltage, frequency, frequency, dipPeriod, out phase, phase, SamplingRatePoint).ToList());
 
-            AddStep(firstVoltage, firstVoltage, firstFrequency, (int)secondPeriod, 2, 1);
-            data.AddRange(CommonLib.CalculatorListWaveResolution(LIST_OUTPUT_TYPE.TIME, firstVoltage, firstVoltage, secondVoltageCalculate, secondVoltageCalculate, firstFrequency, firstFrequency, secondPeriod, out firstPhase, firstPhase, Convert.ToInt32(SamplingRatePoint)).ToList());
+            AddStep(nominalVoltage, nominalVoltage, frequency, (int)intervalPeriod, 2, 1);
+            data.AddRange(CommonLib.CalculatorListWaveResolution(LIST_OUTPUT_TYPE.TIME, nominalVoltage, nominalVoltage, dcVoltage, dcVoltage, frequency, frequency, intervalPeriod, out phase, phase, SamplingRatePoint).ToList());
 
             chart1.Series[0].Points.DataBindY(data);
             chart1.ResetAutoValues();
