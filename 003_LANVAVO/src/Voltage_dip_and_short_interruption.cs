@@ -497,28 +497,28 @@ namespace LANVAVO
             CommonLib.ExecuteCommand(false, "LIST:NUM " + 0);
             CommonLib.DelayTime(50);
 
-            string temp = string.Empty;
+            string config = string.Empty;
 
-            if (lc.Infinite == INFINITE.ON) temp += "1" + "," + "0" + ",";
-            else temp += "0" + "," + lc.Repeat + ",";
+            if (lc.Infinite == INFINITE.ON) config += "1" + "," + "0" + ",";
+            else config += "0" + "," + lc.Repeat + ",";
 
-            if (lc.Base == BASE.TIME) temp += "0" + ",";
-            else temp += "1" + ",";
+            if (lc.Base == BASE.TIME) config += "0" + ",";
+            else config += "1" + ",";
 
-            if (lc.Trigger == TRIGGER.AUTO) temp += "0" + ",";
-            else temp += "1" + ",";
+            if (lc.Trigger == TRIGGER.AUTO) config += "0" + ",";
+            else config += "1" + ",";
 
             // With immediate sync the phase goes out as 0. Only phase sync sends lc.Phase, which
             // is in degrees.
-            if (lc.SyncSource == SYNC_SOURCE.IMMED) temp += "0" + "," + "0";
-            else temp += "1" + "," + lc.Phase;
+            if (lc.SyncSource == SYNC_SOURCE.IMMED) config += "0" + "," + "0";
+            else config += "1" + "," + lc.Phase;
 
-            temp += "," + lc.StepList.Count;
+            config += "," + lc.StepList.Count;
 
             // The config fields are, in order: infinite flag, repeat, base, trigger, sync flag,
             // phase and step count. With Count 1, time base, auto trigger, phase sync at 0° and
             // two steps, the command carries "0,0,0,0,1,0,2".
-            CommonLib.ExecuteCommand(false, "LIST:CONF:WRITE " + temp);
+            CommonLib.ExecuteCommand(false, "LIST:CONF:WRITE " + config);
             CommonLib.DelayTime(1);
 
             // Only the first two steps are written, even if UseSteps is larger.
@@ -526,7 +526,7 @@ namespace LANVAVO
             {
                 if (i < 2)
                 {
-                    string s = string.Format("LIST:WRITE  {0},{1},{2},{3},{4},{5},{6},{7},{8}", 
+                    string command = string.Format("LIST:WRITE  {0},{1},{2},{3},{4},{5},{6},{7},{8}", 
                         lc.StepList[i].VACS, 
                         lc.StepList[i].VACE,
                         lc.StepList[i].VDCS,
@@ -538,7 +538,7 @@ namespace LANVAVO
                         lc.StepList[i].Index
                         );
 
-                    CommonLib.ExecuteCommand(false, s);
+                    CommonLib.ExecuteCommand(false, command);
                     CommonLib.DelayTime(1);
                 }
             }
@@ -744,44 +744,44 @@ namespace LANVAVO
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {
                     lc.StepList.Clear();
-                    string[] strs = File.ReadAllLines(ofd.FileName);
+                    string[] lines = File.ReadAllLines(ofd.FileName);
 
                     // A parse error, or a file with fewer than two steps, ends reading and shows
                     // the message.
                     try
                     {
-                        for (int i = 0; i < strs.Length; i++)
+                        for (int i = 0; i < lines.Length; i++)
                         {
                             // Any line containing "LIST" is taken as the header, and every other
                             // line is read as a step.
-                            if (strs[i].Contains("LIST"))
+                            if (lines[i].Contains("LIST"))
                             {
-                                string[] temp = strs[i].Split(',');
-                                lc.Index = int.Parse(temp[0].Split(' ')[1]);
+                                string[] fields = lines[i].Split(',');
+                                lc.Index = int.Parse(fields[0].Split(' ')[1]);
 
-                                if (temp[1] == "1") lc.Infinite = INFINITE.ON;
+                                if (fields[1] == "1") lc.Infinite = INFINITE.ON;
                                 else lc.Infinite = INFINITE.OFF;
-                                lc.Repeat = int.Parse(temp[2]);
+                                lc.Repeat = int.Parse(fields[2]);
 
-                                if (temp[3] == "0") lc.Base = BASE.TIME;
+                                if (fields[3] == "0") lc.Base = BASE.TIME;
                                 else lc.Base = BASE.CYCLE;
 
-                                if (temp[4] == "0") lc.Trigger = TRIGGER.AUTO;
+                                if (fields[4] == "0") lc.Trigger = TRIGGER.AUTO;
                                 else lc.Trigger = TRIGGER.MANU;
 
-                                if (temp[5] == "0") lc.SyncSource = SYNC_SOURCE.IMMED;
+                                if (fields[5] == "0") lc.SyncSource = SYNC_SOURCE.IMMED;
                                 else lc.SyncSource = SYNC_SOURCE.PHASE;
 
-                                lc.Phase = double.Parse(temp[6]);
+                                lc.Phase = double.Parse(fields[6]);
 
-                                lc.UseSteps = int.Parse(temp[7]);
-                                ControlMode = int.Parse(temp[8]);
+                                lc.UseSteps = int.Parse(fields[7]);
+                                ControlMode = int.Parse(fields[8]);
                                 // Assigning Value does not raise Scroll, so the rate comes from
                                 // its own file field below rather than from the slider mapping.
-                                tbTestLevel.Value = int.Parse(temp[9]);
-                                nudVac.Value = int.Parse(temp[10]);
-                                nudFreq.Value = int.Parse(temp[11]);
-                                nuTestLevleRatePercent.Value = int.Parse(temp[12]);
+                                tbTestLevel.Value = int.Parse(fields[9]);
+                                nudVac.Value = int.Parse(fields[10]);
+                                nudFreq.Value = int.Parse(fields[11]);
+                                nuTestLevleRatePercent.Value = int.Parse(fields[12]);
                                 // Those value changes rebuilt the steps from the controls; the
                                 // file's own steps follow.
                                 lc.StepList.Clear();
@@ -789,18 +789,18 @@ namespace LANVAVO
 
                             else
                             {
-                                string[] temp = strs[i].Split(',');
+                                string[] fields = lines[i].Split(',');
                                 StepDetail sd = new StepDetail();
 
-                                sd.VACS = double.Parse(temp[0]);
-                                sd.VACE = double.Parse(temp[1]);
-                                sd.VDCS = double.Parse(temp[2]);
-                                sd.VDCE = double.Parse(temp[3]);
-                                sd.FREQS = double.Parse(temp[4]);
-                                sd.FREQE = double.Parse(temp[5]);
-                                sd.Period = int.Parse(temp[6]);
-                                sd.StepCount = int.Parse(temp[7]);
-                                sd.Index = int.Parse(temp[8]);
+                                sd.VACS = double.Parse(fields[0]);
+                                sd.VACE = double.Parse(fields[1]);
+                                sd.VDCS = double.Parse(fields[2]);
+                                sd.VDCE = double.Parse(fields[3]);
+                                sd.FREQS = double.Parse(fields[4]);
+                                sd.FREQE = double.Parse(fields[5]);
+                                sd.Period = int.Parse(fields[6]);
+                                sd.StepCount = int.Parse(fields[7]);
+                                sd.Index = int.Parse(fields[8]);
 
                                 lc.StepList.Add(sd);
                             }
@@ -835,35 +835,35 @@ namespace LANVAVO
                     // infinite, repeat, base, trigger, sync, phase, step count, control mode, test
                     // level, Vac, Freq and rate. The index is always written as 0, for example
                     // "LIST 0,0,0,0,0,1,0,2,0,4,110,50,80".
-                    string temp = "LIST " + 0 + ",";
+                    string line = "LIST " + 0 + ",";
 
-                    if (lc.Infinite == INFINITE.ON) temp += "1" + "," + "0" + ",";
-                    else temp += "0" + "," + lc.Repeat + ",";
+                    if (lc.Infinite == INFINITE.ON) line += "1" + "," + "0" + ",";
+                    else line += "0" + "," + lc.Repeat + ",";
 
-                    if (lc.Base == BASE.TIME) temp += "0" + ",";
-                    else temp += "1" + ",";
+                    if (lc.Base == BASE.TIME) line += "0" + ",";
+                    else line += "1" + ",";
 
-                    if (lc.Trigger == TRIGGER.AUTO) temp += "0" + ",";
-                    else temp += "1" + ",";
+                    if (lc.Trigger == TRIGGER.AUTO) line += "0" + ",";
+                    else line += "1" + ",";
 
-                    if (lc.SyncSource == SYNC_SOURCE.IMMED) temp += "0" + "," + "0";
-                    else temp += "1" + "," + lc.Phase;
+                    if (lc.SyncSource == SYNC_SOURCE.IMMED) line += "0" + "," + "0";
+                    else line += "1" + "," + lc.Phase;
 
-                    temp += "," + lc.UseSteps;
-                    temp += "," + ControlMode;
-                    temp += "," + tbTestLevel.Value;
-                    temp += "," + nudVac.Value;
-                    temp += "," + nudFreq.Value;
-                    temp += "," + nuTestLevleRatePercent.Value;
+                    line += "," + lc.UseSteps;
+                    line += "," + ControlMode;
+                    line += "," + tbTestLevel.Value;
+                    line += "," + nudVac.Value;
+                    line += "," + nudFreq.Value;
+                    line += "," + nuTestLevleRatePercent.Value;
 
-                    sw.WriteLine(temp);
+                    sw.WriteLine(line);
 
                     for (int i = 0; i < lc.UseSteps; i++)
                     {
                         // Each step gets one line with VACS, VACE, VDCS, VDCE, FREQS, FREQE,
                         // period in ms, step count and index. The default dip step is written as
                         // "88,88,0,0,50,50,100,2,0".
-                        temp = string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8}",
+                        line = string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8}",
                             lc.StepList[i].VACS,
                             lc.StepList[i].VACE,
                             lc.StepList[i].VDCS,
@@ -875,7 +875,7 @@ namespace LANVAVO
                             lc.StepList[i].Index
                             );
 
-                        sw.WriteLine(temp);
+                        sw.WriteLine(line);
                     }
 
                     sw.Close();
