@@ -26,7 +26,7 @@ namespace LANVAVO
         /// <summary>
         /// This starts at 1, the same value btnTrigger_Click resets the cursor to.
         /// </summary>
-        double count = 1;       //시간 증가를 위한 변수
+        double elapsedSec = 1;       //시간 증가를 위한 변수
         double totalSec = 0;    //구간 인터벌 시간
         bool isOutput = false;    //출력 ON 여부
         int ControlMode = 0;    //Controlmode 0 은 STANDARD, 1 은 유저 Defined
@@ -151,15 +151,15 @@ namespace LANVAVO
         private void t_Tick(object sender, EventArgs e)
         {
             // Button text names the next action, so "OFF" means the trigger, or the output below,
-            // is currently on. Each tick adds 0.5 to count, matching the 500 ms interval, so count
+            // is currently on. Each tick adds 0.5 to elapsedSec, matching the 500 ms interval, so it
             // is in seconds.
             if (btnTrigger.Text == "OFF")
             {
-                count += 0.5;
-                chart1.ChartAreas[0].CursorX.Position = count;
+                elapsedSec += 0.5;
+                chart1.ChartAreas[0].CursorX.Position = elapsedSec;
 
-                lbTotalSec.Text = count.ToString("F1");
-                if (count >= totalSec)
+                lbTotalSec.Text = elapsedSec.ToString("F1");
+                if (elapsedSec >= totalSec)
                 {
                     blkTrigger.BackColor = Color.DimGray;
                     btnTrigger.Text = "ON";
@@ -360,14 +360,14 @@ namespace LANVAVO
         private void btnTrigger_Click(object sender, EventArgs e)
         {
             // The cursor restarts at 1 on both start and stop.
-            count = 1;
-            chart1.ChartAreas[0].CursorX.Position = count;
+            elapsedSec = 1;
+            chart1.ChartAreas[0].CursorX.Position = elapsedSec;
 
             if (btnTrigger.Text == "ON")
             {
                 t.Enabled = false;
                 // The run lasts Count times the steps written, counted from the cursor's start.
-                totalSec = count + (double)nudREPEAT.Value * lc.StepList.Sum(sd => sd.Period) / 1000;
+                totalSec = elapsedSec + (double)nudREPEAT.Value * lc.StepList.Sum(sd => sd.Period) / 1000;
                 blkTrigger.BackColor = Color.Lime;
                 btnTrigger.Text = "OFF";
 
