@@ -149,7 +149,7 @@ namespace LANVAVO
                 for (int i = 1; i <= 3; i++)
                 {
                     ComboBox cb = (ComboBox)gbxReadback.Controls["cbRT" + i];
-                    TextBox rb = (TextBox)gbxReadback.Controls["txtRT" + i];
+                    TextBox txtBox = (TextBox)gbxReadback.Controls["txtRT" + i];
                     Chart c = (Chart)gbxReadback.Controls["rbChart" + i];
                     // Skipped while a selection list is open, and resumes on the first tick after
                     // it closes.
@@ -158,7 +158,7 @@ namespace LANVAVO
                         if (cb.Text != "Empty")
                         {
                             double v = rd.GetValue(cb.Text);
-                            rb.Text = v.ToString();
+                            txtBox.Text = v.ToString();
                             // Caps the trend at 201 points: once 201 are held, the oldest is
                             // removed before each new one.
                             if (c.Series[0].Points.Count > 200)
@@ -256,14 +256,13 @@ namespace LANVAVO
                 double ti = (double)nudCycle_ti.Value * ((1.0 / (double)nudFreq.Value) * 1000);     //ms
 
 
-                // This local count shadows the field count that the run timer advances; below it
-                // means the dip cycle length in ms.
-                double count = td + ts + ti;
+                // The whole dip cycle, td + ts + ti, in ms.
+                double dipTime = td + ts + ti;
                 // Places the td and ts edges inside 380..661 by their share of td + ts + ti. For
                 // example, 100 ms each gives 380 + 281 * 100 / 300 = 473 and 380 + 281 * 200 / 300
                 // = 567.
-                double tdV = (((right1 - left1) / count) * td) + left1;
-                double tsV = (((right1 - left1) / count) * (td + ts)) + left1;
+                double tdV = (((right1 - left1) / dipTime) * td) + left1;
+                double tsV = (((right1 - left1) / dipTime) * (td + ts)) + left1;
 
 
                 Point a0 = new Point(left1, (int)pixelZero);
@@ -302,12 +301,12 @@ namespace LANVAVO
                 drawFont.Dispose(); drawBrush.Dispose();
                 #endregion 
 
-                lbDipTime.Text = count + "ms";
+                lbDipTime.Text = dipTime + "ms";
                 lbIntervalTime.Text = (((double)nudIntervalSec.Value) * 1000).ToString() + "ms";
-                lbCountTime.Text = (count + ((double)nudIntervalSec.Value) * 1000).ToString() + "ms";
+                lbCountTime.Text = (dipTime + ((double)nudIntervalSec.Value) * 1000).ToString() + "ms";
                 // Total seconds for one count is the dip cycle plus the interval. For example, 300
                 // ms + 10 s shows 10.3s.
-                lbTotalTimeSec.Text = (((double)count / 1000) + ((double)nudIntervalSec.Value)).ToString() + "s";
+                lbTotalTimeSec.Text = (((double)dipTime / 1000) + ((double)nudIntervalSec.Value)).ToString() + "s";
             }
             catch { }
         }
@@ -682,15 +681,15 @@ namespace LANVAVO
                     // index",infinite,repeat,base,trigger,sync,phase,steps,mode,level,vac,freq,rate,td,ts,ti.
                     // Every other line is one step with nine fields.
                     lc.StepList.Clear();
-                    string[] s = System.IO.File.ReadAllLines(ofd.FileName);
+                    string[] lines = System.IO.File.ReadAllLines(ofd.FileName);
 
                     try
                     {
-                        for (int i = 0; i < s.Length; i++)
+                        for (int i = 0; i < lines.Length; i++)
                         {
-                            if (s[i].Contains("LIST"))
+                            if (lines[i].Contains("LIST"))
                             {
-                                string[] header = s[i].Split(',');
+                                string[] header = lines[i].Split(',');
                                 lc.Index = int.Parse(header[0].Split(' ')[1]);
 
                                 if (header[1] == "1")
@@ -738,7 +737,7 @@ namespace LANVAVO
                             }
                             else
                             {
-                                string[] detail = s[i].Split(',');
+                                string[] detail = lines[i].Split(',');
                                 StepDetail sd = new StepDetail();
                                 sd.VACS = double.Parse(detail[0]);
                                 sd.VACE = double.Parse(detail[1]);
