@@ -306,7 +306,7 @@ namespace LANVAVO
                 lbCountTime.Text = (dipTime + ((double)nudIntervalSec.Value) * 1000).ToString() + "ms";
                 // Total seconds for one count is the dip cycle plus the interval. For example, 300
                 // ms + 10 s shows 10.3s.
-                lbTotalTimeSec.Text = (((double)dipTime / 1000) + ((double)nudIntervalSec.Value)).ToString() + "s";
+                lbTotalTimeSec.Text = ((dipTime / 1000) + ((double)nudIntervalSec.Value)).ToString() + "s";
             }
             catch { }
         }
@@ -430,7 +430,7 @@ namespace LANVAVO
             ComboBox cb = sender as ComboBox;
             // Takes the fifth character of the combo name, so cbRT2 maps to rbChart2. Names must
             // keep the cbRT prefix and a single digit.
-            Chart c = (Chart)gbxReadback.Controls["rbChart" + ((ComboBox)sender).Name.Substring(4, 1)];
+            Chart c = (Chart)gbxReadback.Controls["rbChart" + cb.Name.Substring(4, 1)];
             c.Series[0].Points.Clear();
             if ((cb.Text == "Empty" || !t.Enabled))
             {
@@ -588,9 +588,7 @@ namespace LANVAVO
         private void DrawChart()
         {
             double vac = (double)nudVac.Value, vac_test, freq, td_1, ts_1, ti_1;
-            double start = 0;
-            double end = 10000;
-            vac = (double)nudVac.Value;
+            double end;
             // For example, 110 V at 80% gives 88 V.
             vac_test = (double)nudVac.Value * ((double)nuTestLevleRatePercent.Value / 100);
             freq = (double)nudFreq.Value;
@@ -723,9 +721,9 @@ namespace LANVAVO
                                 tbTestLevel.Value = int.Parse(header[9]);
                                 // Each of these assignments raises ValueChanged, which runs
                                 // DrawChart and rebuilds lc.StepList from the controls.
-                                nudVac.Value = (decimal)int.Parse(header[10]);
-                                nudFreq.Value = (decimal)int.Parse(header[11]);
-                                nuTestLevleRatePercent.Value = (decimal)int.Parse(header[12]);
+                                nudVac.Value = int.Parse(header[10]);
+                                nudFreq.Value = int.Parse(header[11]);
+                                nuTestLevleRatePercent.Value = int.Parse(header[12]);
                                 nudCycle_td.Value = (decimal)double.Parse(header[13]);
                                 nudCycle_ts.Value = (decimal)double.Parse(header[14]);
                                 nudCycle_ti.Value = (decimal)double.Parse(header[15]);
@@ -853,7 +851,7 @@ namespace LANVAVO
         {
             // The file's steps, read before the control changes below rebuild the list.
             List<StepDetail> steps = new List<StepDetail>(lc.StepList);
-            if (ControlMode == 0)
+            if (ControlMode == (int)MODE.STANDARD)
             {
                 rbStandard.Checked = true;
                 gbxUserDefined.Enabled = false;
@@ -868,7 +866,7 @@ namespace LANVAVO
 
             // Converts the first step's period back to cycles. For example, 100 ms at 50 Hz gives
             // 5.
-            nudCycle_td.Value = (decimal)((double)(steps[0].Period) / ((1 / steps[0].FREQS) * 1000));
+            nudCycle_td.Value = (decimal)(steps[0].Period / ((1 / steps[0].FREQS) * 1000));
 
             nudIntervalSec.Value = (decimal)((double)(steps[3].Period) / 1000);
 
