@@ -105,19 +105,19 @@ namespace LANVAVO
         {
             time_end = DateTime.Now;
 
-            double valdiff = ((TimeSpan)(time_end - time_start)).TotalSeconds;
+            double elapsedSec = (time_end - time_start).TotalSeconds;
 
             // Percent of the timed run already elapsed. For example, 30 s into a 120 s run gives
             // 25. t_Run is only enabled when nudRunTime is non-zero, so the divisor is never 0
             // here.
-            double dif =  valdiff / Convert.ToDouble(nudRunTime.Value) * 100.0;
+            double progressPercent =  elapsedSec / Convert.ToDouble(nudRunTime.Value) * 100.0;
            
             // Elapsed time can pass the run time before the stop branch below runs, and a
             // ProgressBar throws when Value goes above its Maximum of 100, so the value is capped.
-            if (dif > 100.0) pbRunTime.Value = 100;
-            else pbRunTime.Value = Convert.ToInt32(dif);
+            if (progressPercent > 100.0) pbRunTime.Value = 100;
+            else pbRunTime.Value = Convert.ToInt32(progressPercent);
 
-            if(valdiff > Convert.ToDouble(nudRunTime.Value))
+            if(elapsedSec > Convert.ToDouble(nudRunTime.Value))
             {
                 //停止RUN TIME
                 CommonLib.ExecuteCommand(false, "OUTP 0");
