@@ -120,11 +120,11 @@ namespace LANVAVO
         void t_Run_Tick(object sender, EventArgs e)
         {
             time_end = DateTime.Now;
-            double totaltime = (time_end - time_start).TotalSeconds;
+            double elapsedSec = (time_end - time_start).TotalSeconds;
             // t_Run runs only with a non-zero run time, so this never divides by zero. Example: 30
             // s elapsed of 120 gives 25.
-            double progressSec = totaltime / Convert.ToDouble(nudRunTime.Value) * 100.0;
-            if (progressSec > 100.0)
+            double progressPercent = elapsedSec / Convert.ToDouble(nudRunTime.Value) * 100.0;
+            if (progressPercent > 100.0)
             {
                 // ProgressBar keeps its default maximum of 100, and a larger Value throws, so the
                 // result is capped.
@@ -132,10 +132,10 @@ namespace LANVAVO
             }
             else
             {
-                pbRunTime.Value = Convert.ToInt32(progressSec);
+                pbRunTime.Value = Convert.ToInt32(progressPercent);
             }
             
-            if (totaltime > Convert.ToDouble(nudRunTime.Value))
+            if (elapsedSec > Convert.ToDouble(nudRunTime.Value))
             {
                 CommonLib.ExecuteCommand(false, "OUTP 0");
                 CommonLib.ExecuteCommand(false, "CONF:TIM OFF");
@@ -381,15 +381,15 @@ namespace LANVAVO
             List<SynthesizeData> sdData = new List<SynthesizeData>();
             for (int i = 0; i < samplePoint; i++)
             {
-                int ii = 1;
-                double dFreq = 0;
+                int order = 1;
+                double sample = 0;
                 for (int j = 0; j < 40; j++)
                 {
                     if (dCArray[j] != 0)
-                        dFreq += CalculatorSinWave(baseF, ii, samplePoint, i % samplePoint, dCArray[j] / 100, dTArray[j]);
-                    ii++;
+                        sample += CalculatorSinWave(baseF, order, samplePoint, i % samplePoint, dCArray[j] / 100, dTArray[j]);
+                    order++;
                 }
-                sdData.Add(new SynthesizeData() { Index = i, Amplitude = dFreq });
+                sdData.Add(new SynthesizeData() { Index = i, Amplitude = sample });
             }
 
             // Overrides the designer's StepLine type on every redraw.
@@ -407,10 +407,9 @@ namespace LANVAVO
 
         private void btnSend_Click(object sender, EventArgs e)
         {
-            // This local t is the send thread, not the polling timer field.
-            System.Threading.Thread t = new Thread(new ThreadStart(SendProcess));
-            t.IsBackground = true;
-            t.Start();
+            System.Threading.Thread sendThread = new Thread(new ThreadStart(SendProcess));
+            sendThread.IsBackground = true;
+            sendThread.Start();
             wf = new WaitForm();
             wf.FormClosed += new FormClosedEventHandler(wf_FormClosed);
             // Blocks until SendProcess closes wf, about 2 s later (41 pauses of 50 ms).
@@ -425,10 +424,8 @@ namespace LANVAVO
             System.Threading.Thread.Sleep(50);
             for (int i = 1, j = 0; j < 40; j++)
             {
-                double dA = 0;
-                double dT = 0;
-                dA = dCArray[j] / 100;
-                dT = dTArray[j];
+                double dA = dCArray[j] / 100;
+                double dT = dTArray[j];
                 // Sends all 40 rows, including zero-amplitude ones the drawing skips. The
                 // amplitude is a fraction and the third field is 50 times the row number. Example
                 // Class 1 row: "DATA 2,0.04,150,180".
@@ -453,15 +450,15 @@ namespace LANVAVO
             List<SynthesizeData> sdData = new List<SynthesizeData>();
             for (int i = 0; i < samplePoint; i++)
             {
-                int ii = 1;
-                double dFreq = 0;
+                int order = 1;
+                double sample = 0;
                 for (int j = 0; j < 40; j++)
                 {
                     if (dCArray[j] != 0)
-                        dFreq += CalculatorSinWave(baseF, ii, samplePoint, i % samplePoint, dCArray[j] / 100, dTArray[j]);
-                    ii++;
+                        sample += CalculatorSinWave(baseF, order, samplePoint, i % samplePoint, dCArray[j] / 100, dTArray[j]);
+                    order++;
                 }
-                sdData.Add(new SynthesizeData() { Index = i, Amplitude = dFreq });
+                sdData.Add(new SynthesizeData() { Index = i, Amplitude = sample });
             }
 
             chart1.Series[0].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
@@ -477,7 +474,7 @@ namespace LANVAVO
             // Draws exactly one fundamental period across totalP points; baseF does not enter the
             // result. Example for Class 1 at p = 256 of 1024 (quarter period): 1.0 + 0.04·sin(1.5π
             // + π) + 0.03·sin(2.5π) = 1.0 + 0.04 + 0.03 = 1.07 of the fundamental's peak.
-            return amplitude * Math.Sin(2 * Math.PI * multiF * ((double)p / (double)totalP) + shiftTheta * Math.PI / 180);
+            return amplitude * Math.Sin(MathClass.PI2 * multiF * ((double)p / totalP) + shiftTheta * Math.PI / 180);
         }
 
         private class SynthesizeData
