@@ -257,8 +257,8 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("FREQuency?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
             if (!errorHandlerIn.IsError)
             {
                 try
@@ -266,7 +266,7 @@ namespace Module_9833
 
                     // Parsing uses the current culture, so the device's decimal point must match
                     // the machine's decimal separator.
-                    frequency = Convert.ToDouble(Current);
+                    frequency = Convert.ToDouble(reply);
                 }
                 catch (Exception ex)
                 {
@@ -314,15 +314,15 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("VOLTage:AC?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
             if (!errorHandlerIn.IsError)
             {
                 try
                 {
 
                     // Uses the same current-culture parsing as the frequency.
-                    voltege = Convert.ToDouble(Current);
+                    voltege = Convert.ToDouble(reply);
                 }
                 catch (Exception ex)
                 {
@@ -385,14 +385,14 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("PHASe?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
             if (!errorHandlerIn.IsError)
             {
                 try
                 {
 
-                    phase = Convert.ToDouble(Current);
+                    phase = Convert.ToDouble(reply);
                 }
                 catch (Exception ex)
                 {
@@ -513,22 +513,22 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("VOLTage:RANGe?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
             if (!errorHandlerIn.IsError)
             {
-                // String.Trim returns a new string and the result here is not assigned, so Current
+                // String.Trim returns a new string and the result here is not assigned, so reply
                 // is parsed as read.
-                Current.Trim("\n".ToCharArray()).Trim("\r".ToCharArray());
+                reply.Trim("\n".ToCharArray()).Trim("\r".ToCharArray());
                 try
                 {
                     // The parse is case-sensitive and needs the reply to be a Voltage_Range name
                     // or number. Anything else is reported with the raw reply.
-                    voltage_Range = (Voltage_Range)System.Enum.Parse(typeof(Voltage_Range), Current, false);
+                    voltage_Range = (Voltage_Range)System.Enum.Parse(typeof(Voltage_Range), reply, false);
                 }
                 catch
                 {
-                    errorHandlerIn.SetErrorData(true, 0, "Get voltage range error. Convert to enum fail. " + Current);
+                    errorHandlerIn.SetErrorData(true, 0, "Get voltage range error. Convert to enum fail. " + reply);
                 }
             }
         }
@@ -567,21 +567,21 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("CONFigure:COUPling?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
             if (!errorHandlerIn.IsError)
             {
                 // ACDC must be tested before AC, because any reply containing "ACDC" also contains
                 // "AC" and "DC". The exact "n\r\n" forms cover devices that answer with a number.
-                if (Current.Contains("ACDC") || Current.ToString() == "2\r\n")
+                if (reply.Contains("ACDC") || reply == "2\r\n")
                 {
                     couple_Type = Couple_Type.AC_DC;
                 }
-                else if (Current.Contains("AC") || Current.ToString() == "0\r\n")
+                else if (reply.Contains("AC") || reply == "0\r\n")
                 {
                     couple_Type = Couple_Type.AC;
                 }
-                else if (Current.Contains("DC") || Current.ToString() == "1\r\n")
+                else if (reply.Contains("DC") || reply == "1\r\n")
                 {
                     couple_Type = Couple_Type.DC;
                 }
@@ -625,17 +625,17 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("FUNCtion:SHAPe?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
             if (!errorHandlerIn.IsError)
             {
                 // Any reply containing the letter "A" is taken as shape A, so this test runs
                 // before the test for B.
-                if (Current.Contains("A") || Current.ToString() == "0\r\n")
+                if (reply.Contains("A") || reply == "0\r\n")
                 {
                     shape_Choise = Shape_Choise.A;
                 }
-                else if (Current.Contains("B") || Current.ToString() == "1\r\n")
+                else if (reply.Contains("B") || reply == "1\r\n")
                 {
                     shape_Choise = Shape_Choise.B;
                 }
@@ -681,15 +681,15 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("FUNCtion:SHAPe:A?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
             if (!errorHandlerIn.IsError)
             {
-                if (Current.Contains("SINE") || Current.ToString() == "0\r\n")
+                if (reply.Contains("SINE") || reply == "0\r\n")
                 {
                     shape_Type = Shape_Type.SINE;
                 }
-                else if (Current.Contains("SQUA") || Current.ToString() == "1\r\n")
+                else if (reply.Contains("SQUA") || reply == "1\r\n")
                 {
                     shape_Type = Shape_Type.SQUARE;
                 }
@@ -735,21 +735,21 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("SYSTem:POWeron?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
             if (!errorHandlerIn.IsError)
             {
                 // Matches a keyword anywhere in the reply or the bare numeric form. The first
                 // branch that matches wins.
-                if (Current.Contains("OFF") || Current.ToString() == "0\r\n")
+                if (reply.Contains("OFF") || reply == "0\r\n")
                 {
                     power_On_Status = Power_On_Status.OFF;
                 }
-                else if (Current.Contains("LAST") || Current.ToString() == "1\r\n")
+                else if (reply.Contains("LAST") || reply == "1\r\n")
                 {
                     power_On_Status = Power_On_Status.LAST;
                 }
-                else if (Current.Contains("USER") || Current.ToString() == "2\r\n")
+                else if (reply.Contains("USER") || reply == "2\r\n")
                 {
                     power_On_Status = Power_On_Status.USER;
                 }
@@ -793,17 +793,17 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("CONFigure:TIMer?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
             if (!errorHandlerIn.IsError)
             {
                 // "OFF" is tested first. It does not contain "ON", so the order only matters for
                 // replies that hold both words.
-                if (Current.Contains("OFF") || Current.ToString() == "0\r\n")
+                if (reply.Contains("OFF") || reply == "0\r\n")
                 {
                     off_On = Off_On.OFF;
                 }
-                else if (Current.Contains("ON") || Current.ToString() == "1\r\n")
+                else if (reply.Contains("ON") || reply == "1\r\n")
                 {
                     off_On = Off_On.ON;
                 }
@@ -848,20 +848,20 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("CONFigure:EXTernal?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
             if (!errorHandlerIn.IsError)
             {
                 // Keyword or numeric forms 0, 1 and 2 map to OFF, LEVEL and AMP in that order.
-                if (Current.Contains("OFF") || Current.ToString() == "0\r\n")
+                if (reply.Contains("OFF") || reply == "0\r\n")
                 {
                     eXTernal_Ref = EXTernal_Ref.OFF;
                 }
-                else if (Current.Contains("LEVEL") || Current.ToString() == "1\r\n")
+                else if (reply.Contains("LEVEL") || reply == "1\r\n")
                 {
                     eXTernal_Ref = EXTernal_Ref.LEVEL;
                 }
-                else if (Current.Contains("AMP") || Current.ToString() == "2\r\n")
+                else if (reply.Contains("AMP") || reply == "2\r\n")
                 {
                     eXTernal_Ref = EXTernal_Ref.AMP;
                 }
@@ -905,15 +905,15 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("CONFigure:INHibit?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
             if (!errorHandlerIn.IsError)
             {
-                if (Current.Contains("OFF") || Current.ToString() == "0\r\n")
+                if (reply.Contains("OFF") || reply == "0\r\n")
                 {
                     off_On = Off_On.OFF;
                 }
-                else if (Current.Contains("ON") || Current.ToString() == "1\r\n")
+                else if (reply.Contains("ON") || reply == "1\r\n")
                 {
                     off_On = Off_On.ON;
                 }
@@ -957,15 +957,15 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("CONFigure:TRANSient?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
             if (!errorHandlerIn.IsError)
             {
-                if (Current.Contains("OFF") || Current.ToString() == "0\r\n")
+                if (reply.Contains("OFF") || reply == "0\r\n")
                 {
                     transient = Off_On.OFF;
                 }
-                else if (Current.Contains("ON") || Current.ToString() == "1\r\n")
+                else if (reply.Contains("ON") || reply == "1\r\n")
                 {
                     transient = Off_On.ON;
                 }
@@ -987,8 +987,8 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("MEASure:VOLTage:AC?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
 
             // When floot_P is set, the reading is truncated, not rounded, to one decimal. For
             // example 230.57 becomes 230.5, and -1.23 becomes -1.3 because Math.Floor rounds
@@ -998,11 +998,11 @@ namespace Module_9833
                 try
                 {
                     // The CRLF terminator is removed before parsing. If the read failed and
-                    // Current is null, the exception is swallowed and Current is left unchanged.
-                    double a = Convert.ToDouble(Current.TrimEnd("\r\n".ToCharArray()));
-                    // The truncated value goes back into Current as text, so it is parsed a second
+                    // reply is null, the exception is swallowed and reply is left unchanged.
+                    double measured = Convert.ToDouble(reply.TrimEnd("\r\n".ToCharArray()));
+                    // The truncated value goes back into reply as text, so it is parsed a second
                     // time below in the current culture.
-                    Current = (Math.Floor((decimal)a * 10) / 10).ToString();
+                    reply = (Math.Floor((decimal)measured * 10) / 10).ToString();
                 }
                 catch
                 { }
@@ -1014,12 +1014,12 @@ namespace Module_9833
             {
                 try
                 {
-                    vol = Convert.ToDouble(Current);
+                    vol = Convert.ToDouble(reply);
                 }
                 catch
                 {
                     vol = 0.0;
-                    errorHandlerIn.SetErrorData(true, 0, "Get measurement voltage convert to double fail! " + Current);
+                    errorHandlerIn.SetErrorData(true, 0, "Get measurement voltage convert to double fail! " + reply);
                 }
             }
         }
@@ -1034,16 +1034,16 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("MEASure:CURRent:AC?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
 
             // The current is truncated to two decimals. For example 1.237 becomes 1.23.
             if (this.floot_P)//浮点数的
             {
                 try
                 {
-                    double a = Convert.ToDouble(Current.TrimEnd("\r\n".ToCharArray()));
-                    Current = (Math.Floor((decimal)a * 100) / 100).ToString();
+                    double measured = Convert.ToDouble(reply.TrimEnd("\r\n".ToCharArray()));
+                    reply = (Math.Floor((decimal)measured * 100) / 100).ToString();
                 }
                 catch
                 { }
@@ -1053,12 +1053,12 @@ namespace Module_9833
             {
                 try
                 {
-                    cur = Convert.ToDouble(Current);
+                    cur = Convert.ToDouble(reply);
                 }
                 catch
                 {
                     cur = 0.0;
-                    errorHandlerIn.SetErrorData(true, 0, "Get measurement current convert to double fail! " + Current);
+                    errorHandlerIn.SetErrorData(true, 0, "Get measurement current convert to double fail! " + reply);
                 }
             }
         }
@@ -1073,16 +1073,16 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("MEASure:FREQuency?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
 
             // The frequency is truncated to two decimals. For example 50.018 becomes 50.01.
             if (this.floot_P)//浮点数的
             {
                 try
                 {
-                    double a = Convert.ToDouble(Current.TrimEnd("\r\n".ToCharArray()));
-                    Current = (Math.Floor((decimal)a * 100) / 100).ToString();
+                    double measured = Convert.ToDouble(reply.TrimEnd("\r\n".ToCharArray()));
+                    reply = (Math.Floor((decimal)measured * 100) / 100).ToString();
                 }
                 catch
                 { }
@@ -1092,12 +1092,12 @@ namespace Module_9833
             {
                 try
                 {
-                    freq = Convert.ToDouble(Current);
+                    freq = Convert.ToDouble(reply);
                 }
                 catch
                 {
                     freq = 0.0;
-                    errorHandlerIn.SetErrorData(true, 0, "Get measurement frequency convert to double fail! " + Current);
+                    errorHandlerIn.SetErrorData(true, 0, "Get measurement frequency convert to double fail! " + reply);
                 }
             }
         }
@@ -1112,16 +1112,16 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("MEASure:POWer:AC:REAL?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
 
             // The real power is truncated to two decimals. For example 512.349 becomes 512.34.
             if (this.floot_P)//浮点数的
             {
                 try
                 {
-                    double a = Convert.ToDouble(Current.TrimEnd("\r\n".ToCharArray()));
-                    Current = (Math.Floor((decimal)a * 100) / 100).ToString();
+                    double measured = Convert.ToDouble(reply.TrimEnd("\r\n".ToCharArray()));
+                    reply = (Math.Floor((decimal)measured * 100) / 100).ToString();
                 }
                 catch
                 { }
@@ -1131,12 +1131,12 @@ namespace Module_9833
             {
                 try
                 {
-                    power = Convert.ToDouble(Current);
+                    power = Convert.ToDouble(reply);
                 }
                 catch
                 {
                     power = 0.0;
-                    errorHandlerIn.SetErrorData(true, 0, "Get measurement power convert to double fail! " + Current);
+                    errorHandlerIn.SetErrorData(true, 0, "Get measurement power convert to double fail! " + reply);
                 }
             }
         }
@@ -1151,16 +1151,16 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("MEASure:POWer:AC:APParent?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
 
             // The apparent power is truncated to two decimals, the same way as the real power.
             if (this.floot_P)//浮点数的
             {
                 try
                 {
-                    double a = Convert.ToDouble(Current.TrimEnd("\r\n".ToCharArray()));
-                    Current = (Math.Floor((decimal)a * 100) / 100).ToString();
+                    double measured = Convert.ToDouble(reply.TrimEnd("\r\n".ToCharArray()));
+                    reply = (Math.Floor((decimal)measured * 100) / 100).ToString();
                 }
                 catch
                 { }
@@ -1170,12 +1170,12 @@ namespace Module_9833
             {
                 try
                 {
-                    power = Convert.ToDouble(Current);
+                    power = Convert.ToDouble(reply);
                 }
                 catch
                 {
                     power = 0.0;
-                    errorHandlerIn.SetErrorData(true, 0, "Get measurement S power convert to double fail! " + Current);
+                    errorHandlerIn.SetErrorData(true, 0, "Get measurement S power convert to double fail! " + reply);
                 }
             }
         }
@@ -1191,15 +1191,15 @@ namespace Module_9833
             if (errorHandlerIn.IsError)
                 return;
             this.RS_232C1.WriteStringData("OUTPut?", ref errorHandlerIn);//写命令
-            string Current = null;
-            this.RS_232C1.ReadStringData(ref Current, ref errorHandlerIn);//读取返回值
+            string reply = null;
+            this.RS_232C1.ReadStringData(ref reply, ref errorHandlerIn);//读取返回值
             if (!errorHandlerIn.IsError)
             {
-                if (Current.Contains("OFF") || Current.ToString() == "0\r\n")
+                if (reply.Contains("OFF") || reply == "0\r\n")
                 {
                     off_On = Off_On.OFF;
                 }
-                else if (Current.Contains("ON") || Current.ToString() == "1\r\n")
+                else if (reply.Contains("ON") || reply == "1\r\n")
                 {
                     off_On = Off_On.ON;
                 }
