@@ -212,8 +212,7 @@ namespace Module_9833
             // The frequency is sent with two decimals in the current culture, for example 50
             // becomes "50.00". The readback is compared to the caller's value exactly, so only
             // values that already have at most two decimals can match.
-            string F = frequency.ToString("0.00");
-            string command = "FREQuency " + F;//拼接命令
+            string command = "FREQuency " + frequency.ToString("0.00");//拼接命令
             this.RS_232C1.WriteStringData(command, ref errorHandlerIn);
             if (!errorHandlerIn.IsError)
             {
@@ -287,11 +286,10 @@ namespace Module_9833
                 return;
             // The voltage is sent with one decimal, for example 120 becomes "120.0". There is no
             // retry here: a single readback that does not match exactly sets error 7001.
-            string voltageS = voltege.ToString("0.0");
-            string command = "VOLTage:AC " + voltageS;//拼接命令
+            string command = "VOLTage:AC " + voltege.ToString("0.0");//拼接命令
             this.RS_232C1.WriteStringData(command, ref errorHandlerIn);
             // The readback runs even if the write failed, but it returns early in that case, and
-            // line 253 then stops the method.
+            // the check after it then stops the method.
             this.Get_AC_Voltege(out double value, ref errorHandlerIn);//获取数据
             if (errorHandlerIn.IsError)
                 return;
@@ -341,8 +339,7 @@ namespace Module_9833
                 return;
             // The phase is sent with one decimal and uses the same retry-once scheme as
             // Set_Frequency. The readback must equal the caller's value exactly.
-            string P1 = phase.ToString("0.0");
-            string command = "PHASe " + P1;//拼接命令
+            string command = "PHASe " + phase.ToString("0.0");//拼接命令
             this.RS_232C1.WriteStringData(command, ref errorHandlerIn);
             this.Get_Phase(out double Return_Value, ref errorHandlerIn);//获取数据
             if (errorHandlerIn.IsError)
@@ -412,8 +409,7 @@ namespace Module_9833
             // The enum name itself is the argument of the command, for example
             // "SYSTem:PhaseCtrl:Role Master". The enum names must therefore match the device's
             // keywords.
-            string P1 = phase_Ctntrol_Type.ToString();
-            string command = "SYSTem:PhaseCtrl:Role " + P1;//拼接命令
+            string command = "SYSTem:PhaseCtrl:Role " + phase_Ctntrol_Type.ToString();//拼接命令
             this.RS_232C1.WriteStringData(command, ref errorHandlerIn);
             // Waits 50 ms before the readback so the device has time to apply the role.
             Thread.Sleep(50);
@@ -826,15 +822,15 @@ namespace Module_9833
             // compared by name.
             string command = "CONFigure:EXTernal " + (int)eXTernal_Ref;//拼接命令
             this.RS_232C1.WriteStringData(command, ref errorHandlerIn);
-            this.Get_EXTernal_Ref(out  EXTernal_Ref errorHandlerR, ref errorHandlerIn);//获取数据
+            this.Get_EXTernal_Ref(out  EXTernal_Ref eXTernal_RefR, ref errorHandlerIn);//获取数据
             if (errorHandlerIn.IsError)
                 return;
-            if (errorHandlerR.ToString() == eXTernal_Ref.ToString())
+            if (eXTernal_RefR.ToString() == eXTernal_Ref.ToString())
             {
             }
             else
             {
-                errorHandlerIn.SetErrorData(true, 7001, string.Format("Write external ref fail! Write value:{0}. Return value:{1}.", eXTernal_Ref.ToString(), errorHandlerR.ToString()));
+                errorHandlerIn.SetErrorData(true, 7001, string.Format("Write external ref fail! Write value:{0}. Return value:{1}.", eXTernal_Ref.ToString(), eXTernal_RefR.ToString()));
             }
         }
         /// <summary>
@@ -883,15 +879,15 @@ namespace Module_9833
             // The inhibit switch is sent as the numeric value of Off_On.
             string command = "CONFigure:INHibit " + (int)remote_Inhibit;//拼接命令
             this.RS_232C1.WriteStringData(command, ref errorHandlerIn);
-            this.Get_Remote_Inhibit(out Off_On Off_On_R, ref errorHandlerIn);//获取数据
+            this.Get_Remote_Inhibit(out Off_On remote_InhibitR, ref errorHandlerIn);//获取数据
             if (errorHandlerIn.IsError)
                 return;
-            if (Off_On_R.ToString() == remote_Inhibit.ToString())
+            if (remote_InhibitR.ToString() == remote_Inhibit.ToString())
             {
             }
             else
             {
-                errorHandlerIn.SetErrorData(true, 7001, string.Format("Write remote inhibit fail! Write value:{0}. Return value:{1}.", remote_Inhibit.ToString(), Off_On_R.ToString()));
+                errorHandlerIn.SetErrorData(true, 7001, string.Format("Write remote inhibit fail! Write value:{0}. Return value:{1}.", remote_Inhibit.ToString(), remote_InhibitR.ToString()));
             }
         }
         /// <summary>
@@ -935,15 +931,15 @@ namespace Module_9833
             // The transient switch is sent as the numeric value of Off_On.
             string command = "CONFigure:TRANSient " + (int)transient;//拼接命令
             this.RS_232C1.WriteStringData(command, ref errorHandlerIn);
-            this.Get_Transient(out Off_On auto_restartR, ref errorHandlerIn);//获取数据
+            this.Get_Transient(out Off_On transientR, ref errorHandlerIn);//获取数据
             if (errorHandlerIn.IsError)
                 return;
-            if (auto_restartR.ToString() == transient.ToString())
+            if (transientR.ToString() == transient.ToString())
             {
             }
             else
             {
-                errorHandlerIn.SetErrorData(true, 7001, string.Format("Write transient fail! Write value:{0}. Return value:{1}.", transient.ToString(), auto_restartR.ToString()));
+                errorHandlerIn.SetErrorData(true, 7001, string.Format("Write transient fail! Write value:{0}. Return value:{1}.", transient.ToString(), transientR.ToString()));
             }
         }
         /// <summary>
