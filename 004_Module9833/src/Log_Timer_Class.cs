@@ -87,7 +87,7 @@ namespace Module_9833
             // Values longer than 254 characters come back truncated, which can cut a long user
             // folder path.
             StringBuilder temp = new StringBuilder(255);
-            int i = GetPrivateProfileString(IN_Section, IN_Key, "", temp, 255, path);
+            GetPrivateProfileString(IN_Section, IN_Key, "", temp, 255, path);
             return temp.ToString();
         }
         /// <summary>
