@@ -919,7 +919,7 @@ namespace N_Phase_AC_Power_9833
         private const int Com_Col_Output = 1;
         private const int Vol_Col_Output = 2;
         private const int Current_Col_Output = 3;
-        private const int Freq_Col_Output = 4;
+        private const int PS_Col_Output = 4;
         private const int Power_Col_Output = 5;
         private bool Is_Output_Off = true;
         private bool Is_Output_On = false;
@@ -1081,11 +1081,11 @@ namespace N_Phase_AC_Power_9833
                 }
                 else
                 {
-                    foreach (Module9833 Module9833 in NPhaseACPower9833_1.List_Slave_Module9833)
+                    foreach (Module9833 slave_Module in NPhaseACPower9833_1.List_Slave_Module9833)
                     {
-                        if (!Module9833.Is_Open())
+                        if (!slave_Module.Is_Open())
                         {
-                            Errorhandler_Timer.SetErrorData(true, 0, "Slave communication disconnection. " + Module9833.Com_Name);
+                            Errorhandler_Timer.SetErrorData(true, 0, "Slave communication disconnection. " + slave_Module.Com_Name);
                             return;
                         }
                     }
@@ -1110,12 +1110,12 @@ namespace N_Phase_AC_Power_9833
                     #endregion
                     #region Slave
                     int index = 0;
-                    foreach (Module9833 Module9833 in NPhaseACPower9833_1.List_Slave_Module9833)
+                    foreach (Module9833 slave_Module in NPhaseACPower9833_1.List_Slave_Module9833)
                     {
-                        Module9833.Get_Measure_AC_Voltage(out volt_Slave, ref Errorhandler_Timer);
-                        Module9833.Get_Measure_AC_Current(out curr_Slave, ref Errorhandler_Timer);
-                        Module9833.Get_Measure_S_Power(out pS_Slave, ref Errorhandler_Timer);
-                        Module9833.Get_Measure_Power(out pow_Slave, ref Errorhandler_Timer);
+                        slave_Module.Get_Measure_AC_Voltage(out volt_Slave, ref Errorhandler_Timer);
+                        slave_Module.Get_Measure_AC_Current(out curr_Slave, ref Errorhandler_Timer);
+                        slave_Module.Get_Measure_S_Power(out pS_Slave, ref Errorhandler_Timer);
+                        slave_Module.Get_Measure_Power(out pow_Slave, ref Errorhandler_Timer);
                         if (!Errorhandler_Timer.IsError)
                         {
                             try
@@ -1124,8 +1124,8 @@ namespace N_Phase_AC_Power_9833
                             }
                             catch (Exception exception)
                             {
-                                string str = string.Format("Array (volt_Slaves) fail! I:{0}, Count:{1} \r\n", index, volt_Slaves.Count);
-                                Errorhandler_Timer.SetErrorData(true, 0, str + exception.Message);
+                                string message = string.Format("Array (volt_Slaves) fail! I:{0}, Count:{1} \r\n", index, volt_Slaves.Count);
+                                Errorhandler_Timer.SetErrorData(true, 0, message + exception.Message);
                                 Cant_Reading_Flag = true;
                                 Reading_BackgroundWorker = false;
                                 return;
@@ -1136,8 +1136,8 @@ namespace N_Phase_AC_Power_9833
                             }
                             catch (Exception exception)
                             {
-                                string str = string.Format("Array (curr_Slaves) fail! I:{0}, Count:{1} \r\n", index, curr_Slaves.Count);
-                                Errorhandler_Timer.SetErrorData(true, 0, str + exception.Message);
+                                string message = string.Format("Array (curr_Slaves) fail! I:{0}, Count:{1} \r\n", index, curr_Slaves.Count);
+                                Errorhandler_Timer.SetErrorData(true, 0, message + exception.Message);
                                 Cant_Reading_Flag = true;
                                 Reading_BackgroundWorker = false;
                                 return;
@@ -1148,7 +1148,7 @@ namespace N_Phase_AC_Power_9833
                             }
                             catch 
                             {
-                                string str = string.Format("Array (freq_Slaves) fail! I:{0}, Count:{1} \r\n", index, pS_Slaves.Count);
+                                string message = string.Format("Array (freq_Slaves) fail! I:{0}, Count:{1} \r\n", index, pS_Slaves.Count);
                                 Cant_Reading_Flag = true;
                                 Reading_BackgroundWorker = false;
                                 return;
@@ -1159,7 +1159,7 @@ namespace N_Phase_AC_Power_9833
                             }
                             catch
                             {
-                                string str = string.Format("Array (pow_Slaves) fail! I:{0}, Count:{1} \r\n", index, pow_Slaves.Count);
+                                string message = string.Format("Array (pow_Slaves) fail! I:{0}, Count:{1} \r\n", index, pow_Slaves.Count);
                                 Cant_Reading_Flag = true;
                                 Reading_BackgroundWorker = false;
                                 return;
@@ -1167,7 +1167,7 @@ namespace N_Phase_AC_Power_9833
                         }
                         else
                         {
-                            Errorhandler_Timer.ErrorMessage = Module9833.Com_Name + ". " + Errorhandler_Timer.ErrorMessage;
+                            Errorhandler_Timer.ErrorMessage = slave_Module.Com_Name + ". " + Errorhandler_Timer.ErrorMessage;
                             Cant_Reading_Flag = true;
                             Reading_BackgroundWorker = false;
                             return;
@@ -1180,10 +1180,10 @@ namespace N_Phase_AC_Power_9833
                         #region Check Master and Slave Errors and Output Status
                         NPhaseACPower9833_1.List_Master_Module9833[0].Get_Error_Status(out Error_Exist, ref Errorhandler_Timer);
                         NPhaseACPower9833_1.List_Master_Module9833[0].Get_PhCError_Status(out Error_Exist, ref Errorhandler_Timer);
-                        foreach (Module9833 Module9833 in NPhaseACPower9833_1.List_Slave_Module9833)
+                        foreach (Module9833 slave_Module in NPhaseACPower9833_1.List_Slave_Module9833)
                         {
-                            Module9833.Get_Error_Status(out Error_Exist, ref Errorhandler_Timer);
-                            Module9833.Get_PhCError_Status(out Error_Exist, ref Errorhandler_Timer);
+                            slave_Module.Get_Error_Status(out Error_Exist, ref Errorhandler_Timer);
+                            slave_Module.Get_PhCError_Status(out Error_Exist, ref Errorhandler_Timer);
                         }
                         if (Errorhandler_Timer.IsError)
                         {                            
@@ -1208,9 +1208,9 @@ namespace N_Phase_AC_Power_9833
                                 return;
                             }
 
-                            foreach (Module9833 Module9833 in NPhaseACPower9833_1.List_Slave_Module9833)
+                            foreach (Module9833 slave_Module in NPhaseACPower9833_1.List_Slave_Module9833)
                             {
-                                Module9833.Get_Output_Status(out Power_Slave, ref Errorhandler_Timer);
+                                slave_Module.Get_Output_Status(out Power_Slave, ref Errorhandler_Timer);
                                 if (Errorhandler_Timer.IsError)
                                 {
                                     Cant_Reading_Flag = true;
@@ -1219,7 +1219,7 @@ namespace N_Phase_AC_Power_9833
                                 }
                                 if (Power_Slave == Off_On.OFF && Is_Output_On == true)
                                 {
-                                    Errorhandler_Timer.SetErrorData(true, 0, Module9833.Com_Name + " output abnormal, please check the hardware.(Slave)");
+                                    Errorhandler_Timer.SetErrorData(true, 0, slave_Module.Com_Name + " output abnormal, please check the hardware.(Slave)");
                                     Reading_BackgroundWorker = false;
                                     return;
                                 }
@@ -1233,12 +1233,12 @@ namespace N_Phase_AC_Power_9833
                             {
                                 NPhaseACPower9833_1.List_Master_Module9833[0].Output_Off(ref Errorhandler_Timer);
                             }
-                            foreach (Module9833 Module9833 in NPhaseACPower9833_1.List_Slave_Module9833)
+                            foreach (Module9833 slave_Module in NPhaseACPower9833_1.List_Slave_Module9833)
                             {
-                                Module9833.Get_Output_Status(out Power_Slave_When_Off, ref Errorhandler_Timer);
+                                slave_Module.Get_Output_Status(out Power_Slave_When_Off, ref Errorhandler_Timer);
                                 if (Power_Slave_When_Off == Off_On.ON)
                                 {
-                                    Module9833.Output_Off(ref Errorhandler_Timer);
+                                    slave_Module.Output_Off(ref Errorhandler_Timer);
                                 }
                             }
                             if (Errorhandler_Timer.IsError)
@@ -1304,7 +1304,7 @@ namespace N_Phase_AC_Power_9833
                 {
                     dataGridView_Output[Vol_Col_Output, 0].Value = volt_Master.ToString("0.0");
                     dataGridView_Output[Current_Col_Output, 0].Value = curr_Master.ToString("0.00");
-                    dataGridView_Output[Freq_Col_Output, 0].Value = pS_Master.ToString("0.00");
+                    dataGridView_Output[PS_Col_Output, 0].Value = pS_Master.ToString("0.00");
                     dataGridView_Output[Power_Col_Output, 0].Value = pow_Master.ToString("0.00");
                     if (volt_Slaves.Count != dataGridView_Output.RowCount - 1)
                     {
@@ -1330,7 +1330,7 @@ namespace N_Phase_AC_Power_9833
                     {
                         dataGridView_Output[Vol_Col_Output, i].Value = volt_Slaves[i-1].ToString("0.0");
                         dataGridView_Output[Current_Col_Output, i].Value = curr_Slaves[i-1].ToString("0.00");
-                        dataGridView_Output[Freq_Col_Output, i].Value = pS_Slaves[i-1].ToString("0.00");
+                        dataGridView_Output[PS_Col_Output, i].Value = pS_Slaves[i-1].ToString("0.00");
                         dataGridView_Output[Power_Col_Output, i].Value = pow_Slaves[i-1].ToString("0.00");
                     }
                     if (panel_Linking.BackColor == System.Drawing.Color.Gray)
@@ -1386,11 +1386,10 @@ namespace N_Phase_AC_Power_9833
                 {
                     Timer_Count++;
                     DateTime_Log_Rate = Log_Timer_Base_Time.AddSeconds(Timer_Count * NPhaseACPower9833_1.Log_Timer1.Log_Sample_Rate);
-                    string time = DateTime.Now.ToString("HH:mm:ss.fff");
-                    string WriteLine = ' ' + time + ",";
+                    string WriteLine = ' ' + DateTime.Now.ToString("HH:mm:ss.fff") + ",";
                     for (int i = 0; i < dataGridView_Output.RowCount; i++)
                     {
-                        for (int j = 2; j < dataGridView_Output.ColumnCount; j++)
+                        for (int j = Vol_Col_Output; j < dataGridView_Output.ColumnCount; j++)
                         {
                             WriteLine = WriteLine + dataGridView_Output[j, i].Value + ",";
                         }
@@ -1652,8 +1651,8 @@ namespace N_Phase_AC_Power_9833
             this.Enabled = true;
             if (errorhandler.IsError)
             {
-                ErrorHandler errorHandler = new ErrorHandler();
-                NPhaseACPower9833_1.Disconnect(ref errorHandler);
+                ErrorHandler errorHandler_temp = new ErrorHandler();
+                NPhaseACPower9833_1.Disconnect(ref errorHandler_temp);
                 errorhandler.ShowErrorMessage();
                 Add_String_To_TextBox("Scan failed.");
             }
@@ -1728,7 +1727,7 @@ namespace N_Phase_AC_Power_9833
                 dataGridView_Parameters[Freq_Col, i].Value = "60.00";
                 dataGridView_Output[Vol_Col_Output, i].Value = "0.0";
                 dataGridView_Output[Current_Col_Output, i].Value = "0.00";
-                dataGridView_Output[Freq_Col_Output, i].Value = "0.00";
+                dataGridView_Output[PS_Col_Output, i].Value = "0.00";
                 dataGridView_Output[Power_Col_Output, i].Value = "0.00";
             }
             dataGridView_Parameters.Rows.Add();
@@ -1745,7 +1744,7 @@ namespace N_Phase_AC_Power_9833
             for (int i = 0; i < dataGridView_Output.Rows.Count; i++)
             {
                 dataGridView_Output[Vol_Col_Output, i].Value = dataGridView_Parameters[Vol_Col, i].Value;
-                dataGridView_Output[Freq_Col_Output, i].Value = dataGridView_Parameters[Freq_Col, i].Value;
+                dataGridView_Output[PS_Col_Output, i].Value = dataGridView_Parameters[Freq_Col, i].Value;
                 dataGridView_Output[Current_Col_Output, i].Value = 0;
                 dataGridView_Output[Power_Col_Output, i].Value = 0;
             }
@@ -1755,7 +1754,7 @@ namespace N_Phase_AC_Power_9833
             for (int i = 0; i < dataGridView_Output.Rows.Count; i++)
             {
                 dataGridView_Output[Vol_Col_Output, i].Value = "0.0";
-                dataGridView_Output[Freq_Col_Output, i].Value = "0.00";
+                dataGridView_Output[PS_Col_Output, i].Value = "0.00";
                 dataGridView_Output[Current_Col_Output, i].Value = "0.00";
                 dataGridView_Output[Power_Col_Output, i].Value = "0.00"; 
             }
@@ -2053,9 +2052,7 @@ namespace N_Phase_AC_Power_9833
                 if (NPhaseACPower9833_1.Log_Timer1.Log_Enable == true)
                 {
                     Log_File_Name = DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".csv";
-                    string WorkingDirectory = "";
-                    string Inter_Directory = "";
-                    string Log_Path = "";
+                    string Log_Path;
                     if (NPhaseACPower9833_1.Log_Timer1.Log_Path_Choise == Data_Path.User_Path)
                     {
                         Log_Path = NPhaseACPower9833_1.Log_Timer1.Log_Path;
@@ -2071,8 +2068,8 @@ namespace N_Phase_AC_Power_9833
                     }
                     else
                     {
-                        WorkingDirectory = Environment.CurrentDirectory;
-                        Inter_Directory = WorkingDirectory + "\\" + "Log_Data";
+                        string WorkingDirectory = Environment.CurrentDirectory;
+                        string Inter_Directory = WorkingDirectory + "\\" + "Log_Data";
                         Log_Path = Inter_Directory + "\\" + DateTime.Now.ToString("yyyy_MM_dd");
                         Directory.CreateDirectory(Log_Path);
                     }
@@ -2228,8 +2225,7 @@ namespace N_Phase_AC_Power_9833
         }
         public void Add_String_To_TextBox(string text)
         {
-            DateTime time = DateTime.Now;
-            textBox_Massege.Text = time.ToString("yyyy-MM-dd HH:mm:ss") + "   " + text + "\r\n" + textBox_Massege.Text;
+            textBox_Massege.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "   " + text + "\r\n" + textBox_Massege.Text;
             textBox_Massege.Text = textBox_Massege.Text.Trim('\r').Trim('\n');
             try
             {
