@@ -103,18 +103,18 @@ namespace N_Phase_AC_Power_9833
                     item_Module9833.Connect(comitem, RS232_BaudRate, ref errorHandler);
                     System.Threading.Thread.Sleep(100);
 
-                    String Get_Phase_Ctrl_str = "";
-                    item_Module9833.Get_PhaseCtrl(out Get_Phase_Ctrl_str, ref errorHandler);
+                    String phase_Ctrl;
+                    item_Module9833.Get_PhaseCtrl(out phase_Ctrl, ref errorHandler);
                     //Phase Ctrl
-                    if (Get_Phase_Ctrl_str.Contains("Master"))
+                    if (phase_Ctrl.Contains("Master"))
                     {
                         List_Master_Module9833.Add(item_Module9833);
                     }
-                    else if (Get_Phase_Ctrl_str.Contains("Slave"))
+                    else if (phase_Ctrl.Contains("Slave"))
                     {
                         List_Slave_Module9833.Add(item_Module9833);
                     }
-                    else if (Get_Phase_Ctrl_str.Contains("Disable"))
+                    else if (phase_Ctrl.Contains("Disable"))
                     {
                         List_Disable_Module9833.Add(item_Module9833);
                         BKHandler.ErrorHandler errorHandler_temp = new BKHandler.ErrorHandler();

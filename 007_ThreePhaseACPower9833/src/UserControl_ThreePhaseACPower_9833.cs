@@ -117,8 +117,8 @@ namespace Three_Phase_AC_Power_9833
             this.Enabled = true;
             if (errorhandler.IsError)
             {
-                ErrorHandler errorHandler = new ErrorHandler();
-                ThreePhaseACPower_9833_1.Disconnect(ref errorHandler);
+                ErrorHandler errorHandler_temp = new ErrorHandler();
+                ThreePhaseACPower_9833_1.Disconnect(ref errorHandler_temp);
                 errorhandler.ShowErrorMessage();
                 return;
             }
