@@ -905,7 +905,7 @@ namespace LANVAVO
         {
             // The file's steps, read before the control changes below rebuild the list.
             List<StepDetail> steps = new List<StepDetail>(lc.StepList);
-            if (ControlMode == 0)
+            if (ControlMode == (int)MODE.STANDARD)
             {
                 rbStandard.Checked = true;
                 gbxUserDefined.Enabled = false;

@@ -18,7 +18,7 @@ namespace LANVAVO
         private List<double> data = new List<double>();
         private WaitForm wf = null;
         private Graphics g;
-        private double count = 1;
+        private double elapsedSec = 1;
         private double totalSec = 0;
 
         private bool isOutput = false;
@@ -130,11 +130,11 @@ namespace LANVAVO
         {
             if (btnTrigger.Text == "OFF")
             {
-                // Adds 0.5 per 500 ms tick, so count tracks seconds from the 1 set at trigger.
-                count += 0.5;
-                chart1.ChartAreas[0].CursorX.Position = count;
-                lbTotalSec.Text = count.ToString("F1");
-                if (count >= totalSec)
+                // Adds 0.5 per 500 ms tick, so elapsedSec tracks seconds from the 1 set at trigger.
+                elapsedSec += 0.5;
+                chart1.ChartAreas[0].CursorX.Position = elapsedSec;
+                lbTotalSec.Text = elapsedSec.ToString("F1");
+                if (elapsedSec >= totalSec)
                 {
                     blkTrigger.BackColor = Color.DimGray;
                     btnTrigger.Text = "ON";
@@ -356,13 +356,13 @@ namespace LANVAVO
 
         private void btnTrigger_Click(object sender, EventArgs e)
         {
-            count = 1;
-            chart1.ChartAreas[0].CursorX.Position = count;
+            elapsedSec = 1;
+            chart1.ChartAreas[0].CursorX.Position = elapsedSec;
             if (btnTrigger.Text == "ON")
             {
                 t.Enabled = false;
                 // The run lasts Count times the steps written, counted from the cursor's start.
-                totalSec = count + (double)nudREPEAT.Value * lc.StepList.Sum(sd => sd.Period) / 1000;
+                totalSec = elapsedSec + (double)nudREPEAT.Value * lc.StepList.Sum(sd => sd.Period) / 1000;
 
                 blkTrigger.BackColor = Color.Lime;
                 btnTrigger.Text = "OFF";
@@ -472,30 +472,30 @@ namespace LANVAVO
 
             // The configuration is infinite,repeat,base,trigger,sync,phase,step count. With the
             // defaults from Load and four steps this is "0,0,0,0,1,0,4".
-            string s = string.Empty;
+            string config = string.Empty;
             if (lc.Infinite == INFINITE.ON)
-                s += "1,0,";
+                config += "1,0,";
             else
-                s += "0," + lc.Repeat + ",";
+                config += "0," + lc.Repeat + ",";
 
             if (lc.Base == BASE.TIME)
-                s += "0,";
+                config += "0,";
             else
-                s += "1,";
+                config += "1,";
 
             if (lc.Trigger == TRIGGER.AUTO)
-                s += "0,";
+                config += "0,";
             else
-                s += "1,";
+                config += "1,";
 
             if (lc.SyncSource == SYNC_SOURCE.IMMED)
-                s += "0,0";
+                config += "0,0";
             else
-                s += "1," + lc.Phase;
+                config += "1," + lc.Phase;
 
-            s += "," + lc.StepList.Count;
+            config += "," + lc.StepList.Count;
 
-            CommonLib.ExecuteCommand(false, "LIST:CONF:WRITE " + s);
+            CommonLib.ExecuteCommand(false, "LIST:CONF:WRITE " + config);
             CommonLib.DelayTime(1);
 
             // Only the first four steps are ever sent; further steps in the list are skipped.
@@ -773,47 +773,47 @@ namespace LANVAVO
                     System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
                     // The header always carries list index 0 and has the same field order that
                     // Open reads.
-                    string s = "LIST " + 0 +",";
+                    string line = "LIST " + 0 +",";
 
 
                     if (lc.Infinite == INFINITE.ON)
-                        s += "1,0,";
+                        line += "1,0,";
                     else
-                        s += "0," + lc.Repeat + ",";
+                        line += "0," + lc.Repeat + ",";
 
                     if (lc.Base == BASE.TIME)
-                        s += "0,";
+                        line += "0,";
                     else
-                        s += "1,";
+                        line += "1,";
 
                     if (lc.Trigger == TRIGGER.AUTO)
-                        s += "0,";
+                        line += "0,";
                     else
-                        s += "1,";
+                        line += "1,";
 
                     if (lc.SyncSource == SYNC_SOURCE.IMMED)
-                        s += "0,0";
+                        line += "0,0";
                     else
-                        s += "1," + lc.Phase;
-                    s += "," + lc.UseSteps;
+                        line += "1," + lc.Phase;
+                    line += "," + lc.UseSteps;
 
 
 
-                    s += "," + ControlMode;
-                    s += "," + tbTestLevel.Value;
-                    s += "," + nudVac.Value;
-                    s += "," + nudFreq.Value;
-                    s += "," + nuTestLevleRatePercent.Value;
-                    s += "," + nudCycle_td.Value;
-                    s += "," + nudCycle_ts.Value;
+                    line += "," + ControlMode;
+                    line += "," + tbTestLevel.Value;
+                    line += "," + nudVac.Value;
+                    line += "," + nudFreq.Value;
+                    line += "," + nuTestLevleRatePercent.Value;
+                    line += "," + nudCycle_td.Value;
+                    line += "," + nudCycle_ts.Value;
 
-                    sw.WriteLine(s + "," +nudCycle_ti.Value);
+                    sw.WriteLine(line + "," +nudCycle_ti.Value);
 
                     // Writes the first UseSteps entries in the same nine-field order as
                     // LIST:WRITE.
                     for (int i = 0; i < lc.UseSteps; i++)
                     {
-                        s = string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8}",
+                        line = string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8}",
                         lc.StepList[i].VACS,
                         lc.StepList[i].VACE,
                         lc.StepList[i].VDCS,
@@ -823,7 +823,7 @@ namespace LANVAVO
                         lc.StepList[i].Period,
                         lc.StepList[i].StepCount,
                         lc.StepList[i].Index);
-                        sw.WriteLine(s);
+                        sw.WriteLine(line);
                     }
                     sw.Close();
                     fs.Close();
